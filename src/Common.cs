@@ -15,6 +15,7 @@ namespace SELNEFEN
 		// ダイアログ定数
 		public static bool D_SHOW_PRG_SEL_DLG = false;
 		public static int D_MAX_AXIS_NUM = ( int )AxisNo.Num; // 最大軸数
+		public static int D_AXIS_NUM = D_MAX_AXIS_NUM; // 全軸数
 		public static string D_HELP_FILE = "xapdthlp.chm";
 		public static int D_POS_MAX = 1500;
 		public static int D_PRG_MAX = 25;
@@ -65,6 +66,16 @@ namespace SELNEFEN
         // 回数リトライ時の条件
         public static int D_CMD_SEND_RPTCNT = 4;        // 回数リトライ時の回数
         public static int D_MAX_PULSE = 80000;          // 最大パルス数
+
+		// システムパラメータのフレーム番号(0RKn/0WKn)
+		public const int D_FRM_RK_FRM0 = 0;
+		public const int D_FRM_RK_FRM1 = 1;
+		public const int D_FRM_RK_FRM2 = 2;
+		public const int D_FRM_RK_FRM3 = 3;
+		public const int D_FRM_RK_FRM4 = 4;
+		public const int D_FRM_RK_FRM5 = 5;
+		public const int D_FRM_RK_FRM6 = 6;
+		public static int D_CMD_RCV_SIZE_6 = 6; // 書込み応答の受信サイズ(CRLF込み)
 		#endregion
 		/*=================================================*/
 		#region メンバ定義
@@ -925,6 +936,48 @@ namespace SELNEFEN
 			Num,
 		}
 
+		// 入力モニタ表示のビット位置(0RY応答, InputChと同じ並び)
+		public enum InputBitDisp
+		{
+			Non1,
+			Non2,
+			RES,
+			STB,
+			PRG8,
+			PRG4,
+			PRG2,
+			PRG1,
+			IN24,
+			IN23,
+			IN22,
+			IN21,
+			IN20,
+			IN19,
+			IN18,
+			IN17,
+			IN16,
+			IN15,
+			IN14,
+			IN13,
+			IN12,
+			IN11,
+			IN10,
+			IN9,
+			IN8,
+			IN7,
+			IN6,
+			IN5,
+			IN4,
+			IN3,
+			IN2,
+			IN1,
+			LS4,
+			LS3,
+			LS2,
+			LS1,
+			Num,
+		}
+
 		public enum InputDisp1
 		{
 			IN1,
@@ -1020,7 +1073,47 @@ namespace SELNEFEN
 			English,
 		}
 
+		// g_OsType の値(StartUp で設定)
+		public static class OSTYPE
+		{
+			public const int Core = (int)OS_Type.English;
+		}
+
 		public enum OutputCh
+		{
+			NON,
+			ALM,
+			IN_P,
+			RES_WAIT,
+			OUT24,
+			OUT23,
+			OUT22,
+			OUT21,
+			OUT20,
+			OUT19,
+			OUT18,
+			OUT17,
+			OUT16,
+			OUT15,
+			OUT14,
+			OUT13,
+			OUT12,
+			OUT11,
+			OUT10,
+			OUT9,
+			OUT8,
+			OUT7,
+			OUT6,
+			OUT5,
+			OUT4,
+			OUT3,
+			OUT2,
+			OUT1,
+			Num,
+		}
+
+		// 出力モニタ表示のビット位置(OutputChと同じ並び)
+		public enum OutputBitDisp
 		{
 			NON,
 			ALM,

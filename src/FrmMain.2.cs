@@ -28,7 +28,7 @@ namespace SELNEFEN
 
                 // The port is reopened only when the chosen port differs from the current one; an
                 // empty port list leaves the connection untouched.
-                if (dialog.comboPortNo.Text != Common.ComName)
+                if (dialog.comboPortNo.Text != "COM" + Common.g_SystemInfo.nPort)
                 {
                     if (dialog.comboPortNo.Items.Count > 0)
                     {
@@ -1124,11 +1124,11 @@ namespace SELNEFEN
                                             if (tmpDetail.nActuatorSize == tmpDevice.nDevSize && tmpDetail.nActuatorSpeed == tmpDevice.nDevSpeed && tmpDetail.nActuatorStroke == tmpDevice.nDevStroke)
                                             {
 
-                                                // The name is "DT-", then the first four characters
+                                                // The name is "XA-", then the first four characters
                                                 // of the actuator code, "-", the next three, then
                                                 // "E" with PG or "_" without. This needs an actuator
                                                 // code of at least 7 characters.
-                                                string strWk = "DT-" + tmpDetail.strAxisActuator.Substring(0, 4) + "-" + tmpDetail.strAxisActuator.Substring(4, 3);
+                                                string strWk = Common.D_ACT_NAME + "-" + tmpDetail.strAxisActuator.Substring(0, 4) + "-" + tmpDetail.strAxisActuator.Substring(4, 3);
                                                 if (tmpDevice.nWithPG == 1)
                                                 {
                                                     strWk = strWk + "E";

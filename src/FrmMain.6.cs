@@ -917,7 +917,7 @@ namespace SELNEFEN
 								string strArray = strEepBuff;
 								string[] strArrayCsv = strArray.Split( new Char[] { ',' } );
 								for( int j = 0; j < strArrayCsv.Length; j++ ){
-									if( j == (int)Common.PrgFileItem.Cmd ){
+									if( j == (int)Common.PrgFileItem.Command ){
 										prgInfo.strCmd = strArrayCsv[j];
 									}
 									else{

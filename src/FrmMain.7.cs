@@ -936,6 +936,9 @@ namespace SELNEFEN
 		#endregion ----------
 
 		#region DispErrContents : Display of Error Contents (Communications Thread)
+		private delegate void DispErrContentsDelegate(string p_strErrData);
+		private delegate void ClearErrContentsDelegate();
+
 		public void DispErrContents(string p_strErrData)
 		{
 			if (!m_bMainExit) {			// I¹ܰREvg ÅØöÝ½èņF

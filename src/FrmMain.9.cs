@@ -6,7 +6,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 
-using X_Program;
 
 //-------------------------------
 // メニュー処理定義

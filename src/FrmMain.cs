@@ -33,6 +33,15 @@ namespace SELNEFEN
 		{
 			get { return tbSubToolBar; }
 		}
+		/// <summary>軸番号(g_AxisDataList のインデックス)</summary>
+		public enum enumAxisNo
+		{
+			X_AXIS,
+			Y_AXIS,
+			Z_AXIS,
+			R_AXIS,
+		}
+
 		public System.Windows.Forms.MenuStrip MainMenu;
 		public System.Windows.Forms.ToolStripMenuItem mnuFile;
 		public System.Windows.Forms.ToolStripMenuItem mnuFileNew;
@@ -488,10 +497,10 @@ namespace SELNEFEN
 															   
 															   // The name is built from the first 7 characters of
 															   // strAxisActuator, split 4 then 3. For example,
-															   // "ABCD123" gives "DT-ABCD-123", then "E" is
+															   // "ABCD123" gives "XA-ABCD-123", then "E" is
 															   // appended when nWithPG is 1 and "_" otherwise. A
 															   // shorter string makes Substring throw.
-															   string strName = "DT-" + detParam.strAxisActuator.Substring(0, 4) + "-" + detParam.strAxisActuator.Substring(4, 3);
+															   string strName = Common.D_ACT_NAME + "-" + detParam.strAxisActuator.Substring(0, 4) + "-" + detParam.strAxisActuator.Substring(4, 3);
 															   if (Dev.nWithPG == 1)
 															   {
 																   

@@ -6,7 +6,7 @@ using C1.Win.C1FlexGrid;
 
 namespace SELNEFEN
 {
-    public class FrmParameter : System.Windows.Forms.Form
+    public partial class FrmParameter : System.Windows.Forms.Form
     {
         public System.Windows.Forms.ComboBox cmbAxis;
         /// <summary>

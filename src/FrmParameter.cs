@@ -19,6 +19,7 @@ namespace SELNEFEN
         }
 
         private IContainer components = null;
+        private FrmMain m_pParent;
 
         /// <summary>
         /// パラメータクラス

@@ -1,18 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Constant;
-using Constant_CTC;
-using Constant_FAL;
-using Constant_PDT;
-using Global;
 using C1.Win.C1FlexGrid;
-using Interface;
-using Interface_CTC;
-using Manager;
-using CIM;
-using CTC;
-using FAL;
 
 
 namespace SELNEFEN

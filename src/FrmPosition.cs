@@ -154,11 +154,6 @@ namespace SELNEFEN
         private System.Windows.Forms.Timer timerTeaching;
 
 
-        /// <summary>
-        /// Components added to this container are disposed together with the form in Dispose.
-        /// </summary>
-        private IContainer components;
-
 		/// <summary>
 		/// disposing is true when called through Dispose() and false from the finalizer. Other
 		/// managed objects are released only in the first case, because during finalization they

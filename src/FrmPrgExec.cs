@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
-using PDT_LIB;
 using SELNEFEN;
  
 namespace SELNEFEN	//V2.0.0.0
@@ -2575,11 +2574,11 @@ namespace SELNEFEN	//V2.0.0.0
                 }
                 flgdInput1.SetData(15, 1, str);
 
-                // The program number is the sum of the IPD bits: 1, 2, 4 and 8, giving a range of
-                // 0 to 15. For example, IPD1 and IPD4 on gives 5. IPD2 and IPD8 on gives 10, shown
+                // The program number is the sum of the PRG bits: 1, 2, 4 and 8, giving a range of
+                // 0 to 15. For example, PRG1 and PRG4 on gives 5. PRG2 and PRG8 on gives 10, shown
                 // as "A" in hex.
                 long prgData = 0;
-                if (m_bInputData[(int)Common.InputBitDisp.PRG8])
+                if (m_bInputData[(int)Common.InputBitDisp.IN17])
                 {
                     str = Common.GetResourceStr(3216);
                 }
@@ -2588,7 +2587,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(0, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.PRG4])
+                if (m_bInputData[(int)Common.InputBitDisp.IN18])
                 {
                     str = Common.GetResourceStr(3216);
                 }
@@ -2597,7 +2596,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(1, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.PRG2])
+                if (m_bInputData[(int)Common.InputBitDisp.IN19])
                 {
                     str = Common.GetResourceStr(3216);
                 }
@@ -2606,7 +2605,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(2, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.PRG1])
+                if (m_bInputData[(int)Common.InputBitDisp.IN20])
                 {
                     str = Common.GetResourceStr(3216);
                 }
@@ -2615,7 +2614,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(3, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.STB])
+                if (m_bInputData[(int)Common.InputBitDisp.IN21])
                 {
                     str = Common.GetResourceStr(3216);
                 }
@@ -2624,7 +2623,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(4, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.RES])
+                if (m_bInputData[(int)Common.InputBitDisp.IN22])
                 {
                     str = Common.GetResourceStr(3216);
                 }
@@ -2633,7 +2632,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(5, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.SPG])
+                if (m_bInputData[(int)Common.InputBitDisp.IN23])
                 {
                     str = Common.GetResourceStr(3216);
                 }
@@ -2642,7 +2641,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(6, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.STP])
+                if (m_bInputData[(int)Common.InputBitDisp.IN24])
                 {
                     str = Common.GetResourceStr(3216);
                 }
@@ -2651,7 +2650,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(7, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.SEL])
+                if (m_bInputData[(int)Common.InputBitDisp.RES])
                 {
                     str = Common.GetResourceStr(3216);
                 }
@@ -2660,7 +2659,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(8, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.TAG])
+                if (m_bInputData[(int)Common.InputBitDisp.STB])
                 {
                     str = Common.GetResourceStr(3216);
                 }
@@ -2669,7 +2668,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(9, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.IPD1])
+                if (m_bInputData[(int)Common.InputBitDisp.PRG1])
                 {
                     str = Common.GetResourceStr(3216);
                     prgData += 1;
@@ -2679,7 +2678,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(10, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.IPD2])
+                if (m_bInputData[(int)Common.InputBitDisp.PRG2])
                 {
                     str = Common.GetResourceStr(3216);
                     prgData += 2; 
@@ -2689,7 +2688,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(11, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.IPD4])
+                if (m_bInputData[(int)Common.InputBitDisp.PRG4])
                 {
                     str = Common.GetResourceStr(3216);
                     prgData += 4; 
@@ -2699,7 +2698,7 @@ namespace SELNEFEN	//V2.0.0.0
                     str = "-";
                 }
                 flgdInput2.SetData(12, 1, str);
-                if (m_bInputData[(int)Common.InputBitDisp.IPD8])
+                if (m_bInputData[(int)Common.InputBitDisp.PRG8])
                 {
                     str = Common.GetResourceStr(3216);
                     prgData += 8; 

@@ -1,0 +1,268 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SELNEFEN.Tests
+{
+	/// <summary>
+	/// Runs each test in a child process started from a fresh copy of the test output folder, so that
+	/// Application.StartupPath holds the program's data files and INI as when the program runs. In the
+	/// child the test starts the program (StartUp.Main on its own UI thread) and drives it from the
+	/// test thread: menu clicks, dialogs and message boxes.
+	/// </summary>
+	public static class App
+	{
+		private const BindingFlags D_ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+		private static bool m_bChild;
+		private static Thread m_Ui;
+		private static Exception m_Fault;
+
+		/// <summary>The running program's main window (in the child).</summary>
+		public static FrmMain Frm;
+
+		/// <summary>The program's folder (in the child).</summary>
+		public static string Dir { get { return Application.StartupPath; } }
+
+		/// <summary>
+		/// In the test process: runs the calling test in a child, with the controller stand-in on COM0
+		/// when online, fails if the child fails, and returns true. In the child: returns false.
+		/// </summary>
+		public static bool RunsInChild(object p_Test, bool p_bOnline = false, [CallerMemberName] string p_strName = "")
+		{
+			if (m_bChild)
+			{
+				return false;
+			}
+			string strSrc = Path.GetDirectoryName(typeof(App).Assembly.Location);
+			string strDir = Path.Combine(Path.GetTempPath(), "selnefen-" + Guid.NewGuid().ToString("N"));
+			Copy(strSrc, strDir);
+			Process ctrl = null;
+			try
+			{
+				ProcessStartInfo info = new ProcessStartInfo("mono", "--debug \"" + Path.Combine(strDir, Path.GetFileName(typeof(App).Assembly.Location)) + "\" " + p_Test.GetType().FullName + " " + p_strName);
+				info.WorkingDirectory = strDir;
+				info.UseShellExecute = false;
+				info.RedirectStandardOutput = true;
+				info.RedirectStandardError = true;
+				info.EnvironmentVariables["MONO_IOMAP"] = "all";
+				if (p_bOnline)
+				{
+					ctrl = Process.Start(new ProcessStartInfo("socat", "pty,link=" + Path.Combine(strDir, "COM0") + ",raw,echo=0 \"EXEC:python3 " + Path.Combine(strDir, "controller.py") + "\"") { UseShellExecute = false });
+					for (int i = 0; i < 100 && !File.Exists(Path.Combine(strDir, "COM0")); i++)
+					{
+						Thread.Sleep(50);
+					}
+					info.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(strDir, "libptyioctl.so");
+				}
+				Process p = Process.Start(info);
+				Task<string> output = p.StandardOutput.ReadToEndAsync();
+				Task<string> error = p.StandardError.ReadToEndAsync();
+				bool bEnded = p.WaitForExit(180000);
+				if (!bEnded)
+				{
+					p.Kill();
+				}
+				Assert.True(bEnded && p.ExitCode == 0, (bEnded ? "" : "timed out\n") + output.Result + error.Result);
+			}
+			finally
+			{
+				if (ctrl != null && !ctrl.HasExited)
+				{
+					ctrl.Kill();
+				}
+				Directory.Delete(strDir, true);
+			}
+			return true;
+		}
+
+		private static void Copy(string p_strSrc, string p_strDst)
+		{
+			Directory.CreateDirectory(p_strDst);
+			foreach (string f in Directory.GetFiles(p_strSrc))
+			{
+				File.Copy(f, Path.Combine(p_strDst, Path.GetFileName(f)));
+			}
+		}
+
+		/// <summary>The child process: runs one test method and ends with 0 when it passes.</summary>
+		private static int Main(string[] p_args)
+		{
+			m_bChild = true;
+			int nRtn = 0;
+			try
+			{
+				Type t = typeof(App).Assembly.GetType(p_args[0]);
+				t.GetMethod(p_args[1]).Invoke(Activator.CreateInstance(t), null);
+				if (Frm != null)
+				{
+					Stop();
+				}
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e is TargetInvocationException ? e.InnerException : e);
+				nRtn = 1;
+			}
+			Environment.Exit(nRtn);
+			return nRtn;
+		}
+
+		/// <summary>Starts the program as StartUp.Main does and waits until its main window is up.</summary>
+		public static void Start()
+		{
+			Application.ThreadException += (s, e) => m_Fault = e.Exception;
+			m_Ui = new Thread(() => typeof(FrmMain).Assembly.GetType("SELNEFEN.StartUp").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+			m_Ui.SetApartmentState(ApartmentState.STA);
+			m_Ui.Start();
+			for (int i = 0; i < 400 && Frm == null; i++)
+			{
+				Thread.Sleep(50);
+				Frm = Application.OpenForms.OfType<FrmMain>().FirstOrDefault(f => f.IsHandleCreated);
+			}
+			Assert.NotNull(Frm);
+			Until(() => Common.g_Comm.frmMain == Frm, "the main window's Load to end");
+		}
+
+		/// <summary>Closes the program as File > Exit does and waits for it to end.</summary>
+		public static void Stop()
+		{
+			Begin(() => Frm.Close());
+			Assert.True(m_Ui.Join(30000), "the program did not end");
+			Frm = null;
+			CheckFault();
+		}
+
+		/// <summary>Runs on the UI thread and returns the result.</summary>
+		public static T Ui<T>(Func<T> p_Func)
+		{
+			return (T)Frm.Invoke(p_Func);
+		}
+
+		public static void Ui(Action p_Act)
+		{
+			Frm.Invoke(p_Act);
+		}
+
+		/// <summary>Starts an action on the UI thread without waiting (for actions that open a modal dialog).</summary>
+		public static void Begin(Action p_Act)
+		{
+			Frm.BeginInvoke((Action)(() =>
+			{
+				try
+				{
+					p_Act();
+				}
+				catch (Exception e)
+				{
+					m_Fault = e;
+				}
+			}));
+		}
+
+		private static void CheckFault()
+		{
+			if (m_Fault != null)
+			{
+				throw new Exception("the program threw", m_Fault);
+			}
+		}
+
+		/// <summary>Waits for a shown form of type T (and the condition) and returns it.</summary>
+		public static T Wait<T>(Func<T, bool> p_Cond = null) where T : Form
+		{
+			return (T)WaitForm(f => f is T && (p_Cond == null || p_Cond((T)f)), typeof(T).Name);
+		}
+
+		private static Form WaitForm(Func<Form, bool> p_Cond, string p_strWhat)
+		{
+			for (int i = 0; i < 400; i++)
+			{
+				CheckFault();
+				Form frm = Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && p_Cond(f)));
+				if (frm != null)
+				{
+					return frm;
+				}
+				Thread.Sleep(50);
+			}
+			throw Timeout("no " + p_strWhat + " shown");
+		}
+
+		/// <summary>Waits until the condition holds on the UI thread.</summary>
+		public static void Until(Func<bool> p_Cond, string p_strWhat)
+		{
+			for (int i = 0; i < 400; i++)
+			{
+				CheckFault();
+				if (Ui(p_Cond))
+				{
+					return;
+				}
+				Thread.Sleep(50);
+			}
+			throw Timeout(p_strWhat);
+		}
+
+		private static TimeoutException Timeout(string p_strWhat)
+		{
+			return new TimeoutException(p_strWhat + "; open: " + string.Join(", ", Ui(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'").ToArray())));
+		}
+
+		/// <summary>Waits for a message box, answers it and returns its text.</summary>
+		public static string Answer(DialogResult p_Result = DialogResult.OK)
+		{
+			Form frm = WaitForm(f => f.GetType().Name == "MessageBoxForm", "message box");
+			return Ui(() =>
+			{
+				string str = (string)frm.GetType().GetField("msgbox_text", D_ANY).GetValue(frm);
+				frm.DialogResult = p_Result;
+				return str;
+			});
+		}
+
+		/// <summary>Waits for a message box and checks that it shows resource p_nMsgNo.</summary>
+		public static void Expect(int p_nMsgNo, DialogResult p_Result = DialogResult.OK)
+		{
+			Assert.Equal(Common.GetResourceStr(p_nMsgNo), Answer(p_Result));
+		}
+
+		/// <summary>Waits for an open or save file dialog and chooses the file.</summary>
+		public static void ChooseFile(string p_strPath)
+		{
+			Form frm = WaitForm(f => f.GetType().Name == "DialogForm", "file dialog");
+			Ui(() =>
+			{
+				object dlg = Field(frm, "owner");
+				((ComboBox)Field(dlg, "fileNameComboBox")).Text = p_strPath;
+				typeof(FileDialog).GetMethod("OnClickOpenSaveButton", D_ANY).Invoke(dlg, new object[] { null, EventArgs.Empty });
+			});
+		}
+
+		/// <summary>Presses a button of a dialog, as the user's click does.</summary>
+		public static void Click(Form p_Frm, string p_strButton)
+		{
+			Ui(() => ((Button)Field(p_Frm, p_strButton)).PerformClick());
+		}
+
+		/// <summary>A private field of a form or a library object, for the dialogs the program shows.</summary>
+		public static object Field(object p_Obj, string p_strName)
+		{
+			for (Type t = p_Obj.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo fi = t.GetField(p_strName, D_ANY);
+				if (fi != null)
+				{
+					return fi.GetValue(p_Obj);
+				}
+			}
+			throw new MissingFieldException(p_Obj.GetType().Name, p_strName);
+		}
+	}
+}

@@ -245,6 +245,14 @@ namespace SELNEFEN.Tests
 			});
 		}
 
+		/// <summary>Clicks a menu item or toolbar button of the main window once the program enables it, without waiting for its job.</summary>
+		public static void Press(string p_strItem)
+		{
+			ToolStripItem item = (ToolStripItem)Field(Frm, p_strItem);
+			Until(() => item.Enabled, p_strItem + " enabled");
+			Begin(() => item.PerformClick());
+		}
+
 		/// <summary>Presses a button of a dialog, as the user's click does.</summary>
 		public static void Click(Form p_Frm, string p_strButton)
 		{

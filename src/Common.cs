@@ -469,9 +469,7 @@ namespace SELNEFEN
 			{
 				strDevSize.Remove( 0, strDevSize.Length );
 				strDevSpeed.Remove( 0, strDevSpeed.Length );
-				// Clear also resets nAxisIdx to 0, but leaves nKind, bInitFlg, strVersion, strCtNo
-				// and nOfsPulse unchanged.
-				nAxisIdx = 0;
+				// Clear leaves nAxisIdx, nKind, bInitFlg, strVersion, strCtNo and nOfsPulse unchanged.
 				nDevSize = 0;
 				nDevSpeed = 0;
 				nDevLead = 0;

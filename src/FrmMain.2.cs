@@ -1088,7 +1088,7 @@ namespace SELNEFEN
                                     //---接続軸数分にするために未登録の機器情報を補充
                                     for (int i = 0; i < Common.g_SystemInfo.nAxisNum - nCount; i++)
                                     {
-                                        arrDev.Add(new Common.DeviceData());
+                                        arrDev.Add(new Common.DeviceData(arrDev.Count));
                                     }
                                 }
                             }

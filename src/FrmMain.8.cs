@@ -1243,11 +1243,19 @@ namespace SELNEFEN
             m_PrintInfo.nCurrentPage++;
 
             //# 印刷領域の取得
+            RectangleF rcClip = e.Graphics.VisibleClipBounds;
+            // Mono's printer Graphics has an empty clip and draws in points: it is scaled to
+            // 1/100 inch and the page stands in for the clip.
+            if (rcClip.IsEmpty)
+            {
+                e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+                rcClip = e.PageBounds;
+            }
             Rectangle rect = new Rectangle(
-                (int)e.Graphics.VisibleClipBounds.Left + Common.D_SZ_PRINT_SPACE.Width, 
-                (int)e.Graphics.VisibleClipBounds.Top + Common.D_SZ_PRINT_SPACE.Height, 
-                (int)e.Graphics.VisibleClipBounds.Width - (Common.D_SZ_PRINT_SPACE.Width * 2), 
-                (int)e.Graphics.VisibleClipBounds.Height - (Common.D_SZ_PRINT_SPACE.Height * 2));
+                (int)rcClip.Left + Common.D_SZ_PRINT_SPACE.Width, 
+                (int)rcClip.Top + Common.D_SZ_PRINT_SPACE.Height, 
+                (int)rcClip.Width - (Common.D_SZ_PRINT_SPACE.Width * 2), 
+                (int)rcClip.Height - (Common.D_SZ_PRINT_SPACE.Height * 2));
 
             //# データ出力(現在の位置/印刷データ/印刷開始行/印刷終了行)
             if (m_PrintInfo.PrintMode == Common.PrintMode.Position)

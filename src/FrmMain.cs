@@ -449,7 +449,7 @@ namespace SELNEFEN
 													for (nCntAxis = 0; nCntAxis <= Common.g_SystemInfo.nAxisNum - nDev - 1; nCntAxis++)
 													{
 														
-														Common.DeviceData DummyDevice = new Common.DeviceData();
+														Common.DeviceData DummyDevice = new Common.DeviceData(arrDev.Count);
 														arrDev.Add(DummyDevice);
 													}
 												}

@@ -642,6 +642,11 @@ namespace SELNEFEN
                                             m_nAxisNum = nEnaCtrlAxisNum;
                                             //コントローラの設定可能軸情報を変更
                                             ChangeEnableAxis(m_nAxisNum);
+                                            //画面の軸数も合わせ、書込むパラメータを取り直す
+                                            m_bSetData = true;
+                                            cmbAxis.SelectedIndex = m_nAxisNum - 1;
+                                            m_bSetData = false;
+                                            GetParamFromCtrl(m_WriteParamWork);
 
                                         }
 

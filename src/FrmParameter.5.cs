@@ -608,10 +608,18 @@ namespace SELNEFEN
 		private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
 			long nY = 0;
-			Rectangle rectPrint = new Rectangle((int)e.Graphics.VisibleClipBounds.Left + Common.D_SZ_PRINT_SPACE.Width
-												, (int)e.Graphics.VisibleClipBounds.Top + Common.D_SZ_PRINT_SPACE.Height
-												, (int)e.Graphics.VisibleClipBounds.Width - (Common.D_SZ_PRINT_SPACE.Width * 2)
-												, (int)e.Graphics.VisibleClipBounds.Height - (Common.D_SZ_PRINT_SPACE.Height * 2));
+			RectangleF rcClip = e.Graphics.VisibleClipBounds;
+			// Mono's printer Graphics has an empty clip and draws in points: it is scaled to
+			// 1/100 inch and the page stands in for the clip.
+			if (rcClip.IsEmpty)
+			{
+				e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+				rcClip = e.PageBounds;
+			}
+			Rectangle rectPrint = new Rectangle((int)rcClip.Left + Common.D_SZ_PRINT_SPACE.Width
+												, (int)rcClip.Top + Common.D_SZ_PRINT_SPACE.Height
+												, (int)rcClip.Width - (Common.D_SZ_PRINT_SPACE.Width * 2)
+												, (int)rcClip.Height - (Common.D_SZ_PRINT_SPACE.Height * 2));
 			//ヘッダー部印刷
 			nY = PrintHeader(e.Graphics, rectPrint, m_PrintInfo.strFile);
 			//巡回ヘッダー部、編集数値印刷

@@ -217,7 +217,7 @@ def c_mp(c, now):
 		for a in range(4):
 			if m >> a & 1 and enabled() >> a & 1 and not axes[a]["free"]:
 				start(a, 0, pps(a, int(page(3 + 3 * a)[6:8], 16)), now)
-				axes[a]["homing"] = True
+				axes[a].update(homing=True, homed=False)
 		return "0MP"
 	return move({a: (pos[n - 1][a][0], pos[n - 1][a][1], st["vel"]) for a in range(4) if m >> a & 1}, now) or "0MP"
 

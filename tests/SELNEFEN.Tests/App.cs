@@ -4,9 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 using Xunit;
 
 namespace SELNEFEN.Tests
@@ -128,15 +130,32 @@ namespace SELNEFEN.Tests
 			}
 			Assert.NotNull(Frm);
 			Until(() => Common.g_Comm.frmMain == Frm, "the main window's Load to end");
+			// Mono's X11 driver posts the quit message to the main window and drops it when that window
+			// is already gone, and Application.Run then never returns: it is posted once more from
+			// another thread, which sends it to the driver's own window.
+			Ui(() => Frm.HandleDestroyed += (s, e) => new Thread(() => typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostQuitMessage", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { 0 })).Start());
 		}
 
 		/// <summary>Closes the program as File > Exit does and waits for it to end.</summary>
 		public static void Stop()
 		{
+			Settle();
 			Begin(() => Frm.Close());
 			Assert.True(m_Ui.Join(30000), "the program did not end");
 			Frm = null;
 			CheckFault();
+		}
+
+		/// <summary>
+		/// Waits until no dialog is modal and the program has nothing pending. Mono ignores closing the
+		/// main window while a dialog just answered is still in its modal loop, and may not end
+		/// Application.Run after a call of the test ran inside the program's DoEvents unless DoEvents
+		/// runs once more with nothing else pending.
+		/// </summary>
+		public static void Settle()
+		{
+			Until(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), "the dialogs to close");
+			Ui(() => Application.DoEvents());
 		}
 
 		/// <summary>Runs on the UI thread and returns the result.</summary>
@@ -257,6 +276,83 @@ namespace SELNEFEN.Tests
 		public static void Click(Form p_Frm, string p_strButton)
 		{
 			Ui(() => ((Button)Field(p_Frm, p_strButton)).PerformClick());
+		}
+
+		/// <summary>Presses a button of a dialog without waiting (for a button that opens a dialog or a message box).</summary>
+		public static void Push(Form p_Frm, string p_strButton)
+		{
+			Button btn = (Button)Field(p_Frm, p_strButton);
+			Begin(() => btn.PerformClick());
+		}
+
+		/// <summary>Presses a dialog's closing button and waits until the dialog is gone.</summary>
+		public static void Close(Form p_Frm, string p_strButton = "btnClose")
+		{
+			Click(p_Frm, p_strButton);
+			Until(() => !p_Frm.Visible, p_Frm.GetType().Name + " to close");
+		}
+
+		/// <summary>Writes a file into the program's folder, in Shift_JIS as the program reads its files; returns its path.</summary>
+		public static string WriteFile(string p_strName, string p_strText)
+		{
+			string strPath = Path.Combine(Dir, p_strName);
+			File.WriteAllText(strPath, p_strText, Encoding.GetEncoding("shift_jis"));
+			return strPath;
+		}
+
+		/// <summary>Drags a file over the main window and drops it there, without waiting, if the window takes it; returns the effect.</summary>
+		public static DragDropEffects Drop(string p_strPath)
+		{
+			DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { p_strPath }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+			Ui(() => Call(Frm, "OnDragEnter", e));
+			if (e.Effect != DragDropEffects.None)
+			{
+				Begin(() => Call(Frm, "OnDragDrop", e));
+			}
+			return e.Effect;
+		}
+
+		/// <summary>
+		/// Types a value into a grid cell as the user does (a character to the grid starts the editor, the
+		/// rest to the editor, then Enter); false when the grid refuses it, and the edit is then dropped.
+		/// </summary>
+		public static bool Edit(C1FlexGrid p_Grid, int p_nRow, int p_nCol, string p_strText)
+		{
+			return Ui(() =>
+			{
+				p_Grid.Row = p_nRow;
+				p_Grid.Col = p_nCol;
+				Type(p_Grid, p_strText.Substring(0, 1));
+				Type(p_Grid.Editor, p_strText.Substring(1));
+				Key(p_Grid.Editor, Keys.Enter);
+				if (p_Grid.Editor == null)
+				{
+					return true;
+				}
+				Key(p_Grid.Editor, Keys.Escape);
+				return false;
+			});
+		}
+
+		/// <summary>Types characters into a control (on the UI thread).</summary>
+		public static void Type(Control p_Ctrl, string p_strText)
+		{
+			foreach (char c in p_strText)
+			{
+				Call(p_Ctrl, "WndProc", Message.Create(p_Ctrl.Handle, 0x0102, (IntPtr)c, IntPtr.Zero));	// WM_CHAR
+			}
+		}
+
+		/// <summary>Presses a key on a control (on the UI thread).</summary>
+		public static void Key(Control p_Ctrl, Keys p_Key)
+		{
+			Call(p_Ctrl, "OnKeyDown", new KeyEventArgs(p_Key));
+		}
+
+		/// <summary>Calls a non-public method: a control's event raiser, or a library's own step.</summary>
+		public static object Call(object p_Obj, string p_strMethod, params object[] p_args)
+		{
+			return p_Obj.GetType().GetMethod(p_strMethod, D_ANY).Invoke(p_Obj, p_args);
 		}
 
 		/// <summary>A private field of a form or a library object, for the dialogs the program shows.</summary>

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
@@ -29,7 +27,6 @@ namespace SELNEFEN.Tests
 			App.Until(() => btn.BackColor == Color.Pink && led.Visible && Common.g_Comm.IsOpen && App.Frm.mnuSettingOffline.Enabled, "online");
 			App.Press("btnOnline");
 			App.Until(() => btn.BackColor == SystemColors.Control && !led.Visible && !Common.g_Comm.IsOpen && App.Frm.mnuSettingOnline.Enabled, "offline");
-			Settle();
 		}
 
 		[Fact]
@@ -58,7 +55,6 @@ namespace SELNEFEN.Tests
 			App.Click(dlg, "btnOK");
 			Assert.True(evDone.WaitOne(10000));
 			Assert.True(App.Ui(() => btn.BackColor == Color.Pink && Common.g_Comm.IsOpen));
-			Settle();
 		}
 
 		[Fact]
@@ -73,7 +69,6 @@ namespace SELNEFEN.Tests
 				str += "<" + Common.GetResourceStr(1405 + i) + "> 1.20\r\n\r\n";
 			}
 			Assert.Equal(str, App.Answer());
-			Settle();
 		}
 
 		[Fact]
@@ -88,7 +83,6 @@ namespace SELNEFEN.Tests
 			Assert.Equal(Common.GetResourceStr(220) + ":XA- 20L-050_", App.Ui(() => g[0, 1]));
 			Assert.True(App.Ui(() => g.Cols[4].Width) > 0);
 			Assert.Equal(2 + 15, App.Ui(() => g.Rows.Count));
-			Settle();
 		}
 
 		[Fact]
@@ -98,8 +92,8 @@ namespace SELNEFEN.Tests
 			App.Start();
 			FrmPosition frm = NewOnline();
 			C1FlexGrid g = Grid(frm);
-			Assert.True(Type(g, 2, 1, "100"));
-			Assert.True(Type(g, 3, 2, "+200"));
+			Assert.True(App.Edit(g, 2, 1, "100"));
+			Assert.True(App.Edit(g, 3, 2, "+200"));
 			App.Press("tb11_WriteCt");
 			App.Click(App.Wait<FrmSelectPosNo3>(), "btnOK");
 			App.Until(() => !frm.DataEdit && frm.ConnectCtrl, "the write");
@@ -113,7 +107,7 @@ namespace SELNEFEN.Tests
 			App.Press("tb9_ReadCtPos");
 			FrmSelectPosNo2 rng = App.Wait<FrmSelectPosNo2>();
 			App.Ui(() => { rng.numStart.Value = 3; rng.numEnd.Value = 2; });
-			Push(rng, "btnOK");
+			App.Push(rng, "btnOK");
 			App.Expect(1610);
 			App.Ui(() => rng.numStart.Value = 1);
 			App.Click(rng, "btnOK");
@@ -122,7 +116,6 @@ namespace SELNEFEN.Tests
 			Assert.Equal(new object[] { "1", "100", "N", "2", "N", "+200" }, App.Ui(() => new[] { g[2, 0], g[2, 1], g[2, 2], g[3, 0], g[3, 1], g[3, 2] }));
 			Assert.Equal(4, App.Ui(() => g.Rows.Count));
 			Assert.Contains(Common.GetResourceStr(374), App.Ui(() => frm.Text));
-			Settle();
 		}
 
 		[Fact]
@@ -131,13 +124,12 @@ namespace SELNEFEN.Tests
 			if (App.RunsInChild(this, true)) return;
 			App.Start();
 			FrmPosition frm = NewOnline();
-			Assert.True(Type(Grid(frm), 3, 1, "100"));
+			Assert.True(App.Edit(Grid(frm), 3, 1, "100"));
 			App.Press("tb12_DataVerify");
 			App.Click(App.Wait<FrmSelectPosNo3>(), "btnOK");
 			Result(2301, "2", "×", "OK", "OK", "OK");
 			App.Press("mnuClose");
 			App.Expect(394, DialogResult.No);
-			Settle();
 		}
 
 		[Fact]
@@ -157,7 +149,6 @@ namespace SELNEFEN.Tests
 			App.Press("tb9_ReadCtPos");
 			App.Click(App.Wait<FrmSelectPosNo2>(), "btnOK");
 			App.Until(() => "N".Equals(Grid(frm)[2, 1]), "the read");
-			Settle();
 		}
 
 		[Fact]
@@ -185,7 +176,6 @@ namespace SELNEFEN.Tests
 			App.Click(App.Wait<FrmOnlineSelDevice>(), "btnOK");
 			App.Click(App.Wait<FrmSelectPosNo2>(), "btnOK");
 			App.Until(() => (strDev + "050_").Equals(g[0, 1]) && App.Frm.tb9_ReadCtPos.Enabled, "the read with the controller's axis 1");
-			Settle();
 		}
 
 		[Fact]
@@ -199,26 +189,25 @@ namespace SELNEFEN.Tests
 			App.Until(() => !App.Frm.btnOnline.Enabled, "online locked while teaching");
 
 			Control fwd = (Control)App.Field(frm, "cmdJOG_Fwd1");
-			Mouse(fwd, "OnMouseDown");
+			App.Ui(() => App.Call(fwd, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
 			App.Until(() => frm.lblTeachingPos1.Text != "0", "the jog");
-			Mouse(fwd, "OnMouseUp");
+			App.Ui(() => App.Call(fwd, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
 
 			// Read position: the current position goes into No. 3 and to the controller
 			App.Ui(() => g.Row = 4);
-			Push(frm, "btnReadPos");
+			App.Push(frm, "btnReadPos");
 			App.Until(() => !"N".Equals(g[4, 1]), "the read position");
 			long nPos = long.Parse((string)App.Ui(() => g[4, 1]));
 			Assert.Equal("0", App.Ui(() => g[4, 2]));
 
 			App.Ui(() => ((RadioButton)App.Field(frm, "rdoPulse100")).Checked = true);
-			Mouse(fwd, "OnMouseDown");
+			App.Ui(() => App.Call(fwd, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
 			App.Until(() => frm.lblTeachingPos1.Text == (nPos + 100).ToString(), "the 100 pulse step");
-			Push(frm, "btnTeachingHome");
+			App.Push(frm, "btnTeachingHome");
 			App.Until(() => frm.lblTeachingPos1.Text == "0" && frm.btnTeachingHome.Enabled, "homing");
-			Push(frm, "btnTeachMove");
+			App.Push(frm, "btnTeachMove");
 			App.Until(() => frm.lblTeachingPos1.Text == nPos.ToString() && frm.btnTeachingHome.Enabled, "the move to No. 3");
 			Leave(frm);
-			Settle();
 		}
 
 		[Fact]
@@ -228,10 +217,10 @@ namespace SELNEFEN.Tests
 			App.Start();
 			FrmPosition frm = NewOnline();
 			Teach(frm);
-			Push(frm, "btnTeachSet");
+			App.Push(frm, "btnTeachSet");
 			FrmJogSetting dlg = App.Wait<FrmJogSetting>();
 			App.Ui(() => dlg.txtVel.Text = "700");
-			Push(dlg, "btnOK");
+			App.Push(dlg, "btnOK");
 			string strLabel = App.Ui(() => Label(dlg, "lblVel"));
 			Assert.Equal(Common.GetResourceStr(88) + "\r\n\r\n>> " + strLabel + "\r\n", App.Answer());
 			App.Ui(() => { dlg.txtVel.Text = "100"; dlg.txtAcc.Text = "300"; });
@@ -239,7 +228,6 @@ namespace SELNEFEN.Tests
 			App.Until(() => Label(frm, "lblVel") == "100" && Label(frm, "lblAcc") == "300", "the new speed");
 			Assert.Equal(100, Common.g_SystemInfo.nMoveVel);
 			Leave(frm);
-			Settle();
 		}
 
 		[Fact]
@@ -251,32 +239,31 @@ namespace SELNEFEN.Tests
 			C1FlexGrid g = Grid(frm);
 			Control led = (Control)App.Field(App.Frm, "imgAlarmLed");
 			Control move = (Control)App.Field(frm, "btnTeachMove");
-			Assert.True(Type(g, 2, 1, "+15000"));
-			Assert.True(Type(g, 3, 1, "5000"));
+			Assert.True(App.Edit(g, 2, 1, "+15000"));
+			Assert.True(App.Edit(g, 3, 1, "5000"));
 			Teach(frm);
 			App.Ui(() => g.Row = 2);
-			Push(frm, "btnTeachMove");
+			App.Push(frm, "btnTeachMove");
 			App.Until(() => frm.lblTeachingPos1.Text == "15000" && move.Enabled, "the first move");
 			// a second relative move passes the soft limit; until the reset the controller refuses moves
 			string strAlarm = Common.GetResourceStr(104) + "\r\n\r\nError No.4\r\n[Soft limit exceeded]";
-			Push(frm, "btnTeachMove");
+			App.Push(frm, "btnTeachMove");
 			App.Until(() => led.Visible, "the alarm LED");
 			Assert.Equal(strAlarm, App.Answer());
 			App.Until(() => move.Enabled, "the move to end");
 			App.Ui(() => g.Row = 3);
-			Push(frm, "btnTeachMove");
+			App.Push(frm, "btnTeachMove");
 			Assert.Equal(strAlarm, App.Answer());
 			App.Until(() => move.Enabled, "the move to end");
 
 			// the position display stopped at the error: Read position shows where the axis went
 			App.Press("btnAlarmReset");
-			Push(frm, "btnTeachMove");
+			App.Push(frm, "btnTeachMove");
 			App.Until(() => move.Enabled, "the move to end");
 			App.Ui(() => g.Row = 4);
-			Push(frm, "btnReadPos");
+			App.Push(frm, "btnReadPos");
 			App.Until(() => "5000".Equals(g[4, 1]) && ((Control)App.Field(frm, "btnReadPos")).Enabled, "a move after the reset");
 			Leave(frm);
-			Settle();
 		}
 
 		[Fact]
@@ -286,35 +273,34 @@ namespace SELNEFEN.Tests
 			App.Start();
 			FrmPosition frm = NewOnline();
 			C1FlexGrid g = Grid(frm);
-			Assert.True(Type(g, 2, 1, "1000"));
-			Assert.True(Type(g, 3, 1, "2000"));
+			Assert.True(App.Edit(g, 2, 1, "1000"));
+			Assert.True(App.Edit(g, 3, 1, "2000"));
 			App.Begin(() => frm.rdoMoveTest.Checked = true);
 			Assert.StartsWith(Common.GetResourceStr(81), App.Answer());
 			App.Click(App.Wait<FrmSelectPosNo3>(), "btnOK");
 			App.Until(() => ((Control)App.Field(frm, "framMove")).Visible, "the move test panel");
 
 			C1FlexGrid prog = Grid(frm, "flgdProgram");
-			Assert.False(Type(prog, 1, 1, "1501"));
-			Assert.True(Type(prog, 1, 1, "1"));
-			Assert.True(Type(prog, 1, 2, "2"));
-			Push(frm, "cmdMove");
+			Assert.False(App.Edit(prog, 1, 1, "1501"));
+			Assert.True(App.Edit(prog, 1, 1, "1"));
+			Assert.True(App.Edit(prog, 1, 2, "2"));
+			App.Push(frm, "cmdMove");
 			App.Until(() => frm.cmdMove.Enabled && frm.SSTab1.TabCount == 2 && frm.lblCompleteNo.Text == "2" && frm.lblCurrentPos1.Text == "2000", "the sequence");
 
 			// repeated until Stop
 			App.Ui(() => frm.chkRepeat.Checked = true);
-			Push(frm, "cmdMove");
+			App.Push(frm, "cmdMove");
 			App.Until(() => frm.SSTab1.TabCount == 1 && frm.lblCompleteNo.Text == "1", "the repeat");
-			Push(frm, "cmdStop");
+			App.Push(frm, "cmdStop");
 			App.Until(() => frm.cmdMove.Enabled && frm.SSTab1.TabCount == 2, "the stop");
 
-			Push(frm, "cmdHome");
+			App.Push(frm, "cmdHome");
 			App.Until(() => frm.lblCompleteNo.Text == "H0" && frm.lblCurrentPos1.Text == "0" && frm.cmdHome.Enabled, "homing");
 
 			// continuous tab: the single position chosen in the table
 			App.Ui(() => { frm.SSTab1.SelectedTab = frm.tabPage2; frm.rdoMoveWay_Single.Checked = true; g.Row = 2; });
-			Push(frm, "cmdSelectMove");
+			App.Push(frm, "cmdSelectMove");
 			App.Until(() => frm.cmdSelectMove.Enabled && frm.SSTab1.TabCount == 2 && frm.lblCompleteNo.Text == "1" && frm.lblCurrentPos1.Text == "1000", "the range move");
-			Settle();
 		}
 
 		/// <summary>File > New > Position data, online, range 1..15.</summary>
@@ -330,10 +316,9 @@ namespace SELNEFEN.Tests
 		/// <summary>File > Open of a table with one position (axis 1 absolute p_nPulse) and axis 1 device p_strDev.</summary>
 		private static FrmPosition Open(string p_strDev, long p_nPulse)
 		{
-			string strPath = Path.Combine(App.Dir, "pos.xad");
 			string strAxis = "\" 30\",\" 10\",\" 1\",\" {0}\",\" 0\",\" 0\",";
-			File.WriteAllText(strPath, "\"XA-DT\"\r\n\"PRG MODE\"\r\n\"" + p_strDev + "\",\"XA- 20L-100_\",\"XA- 28L-050_\",\"XA- 28H-050_\"\r\n\"NEW\",\"NEW\",\"NEW\",\"NEW\"\r\n1,"
-				+ string.Format(strAxis, p_nPulse) + string.Concat(Enumerable.Repeat(string.Format(strAxis, 0), 3)) + "\" 0\",\" 0\",\" 0\",\"\"\r\n", Encoding.GetEncoding("shift_jis"));
+			string strPath = App.WriteFile("pos.xad", "\"XA-DT\"\r\n\"PRG MODE\"\r\n\"" + p_strDev + "\",\"XA- 20L-100_\",\"XA- 28L-050_\",\"XA- 28H-050_\"\r\n\"NEW\",\"NEW\",\"NEW\",\"NEW\"\r\n1,"
+				+ string.Format(strAxis, p_nPulse) + string.Concat(Enumerable.Repeat(string.Format(strAxis, 0), 3)) + "\" 0\",\" 0\",\" 0\",\"\"\r\n");
 			App.Press("mnuOpenPos");
 			App.ChooseFile(strPath);
 			return App.Wait<FrmPosition>();
@@ -358,18 +343,6 @@ namespace SELNEFEN.Tests
 			Assert.Equal(2, App.Ui(() => g.Rows.Count));
 			Assert.Equal(p_arrRow, App.Ui(() => Enumerable.Range(0, p_arrRow.Length).Select(c => (string)g[1, c]).ToArray()));
 			App.Click(dlg, "btnClose");
-		}
-
-		/// <summary>
-		/// Mono: once a Control.Invoke from the test has run inside the program's Application.DoEvents,
-		/// Application.Run may not end when the main window closes unless DoEvents runs once more with
-		/// nothing else pending. Every test ends with this, the jobs done.
-		/// </summary>
-		private static void Settle()
-		{
-			ManualResetEvent evDone = new ManualResetEvent(false);
-			App.Begin(() => { Application.DoEvents(); evDone.Set(); });
-			Assert.True(evDone.WaitOne(10000));
 		}
 
 		/// <summary>
@@ -405,41 +378,6 @@ namespace SELNEFEN.Tests
 		private static string Label(Form p_Frm, string p_strName)
 		{
 			return ((Control)App.Field(p_Frm, p_strName)).Text;
-		}
-
-		/// <summary>Presses a dialog's button without waiting (for buttons that may show a message box).</summary>
-		private static void Push(Form p_Frm, string p_strButton)
-		{
-			Button btn = (Button)App.Field(p_Frm, p_strButton);
-			App.Begin(() => btn.PerformClick());
-		}
-
-		/// <summary>Types p_strText into a grid cell through the grid's editor; false when ValidateEdit refused it.</summary>
-		private static bool Type(C1FlexGrid p_Grid, int p_nRow, int p_nCol, string p_strText)
-		{
-			return App.Ui(() =>
-			{
-				p_Grid.Row = p_nRow;
-				p_Grid.Col = p_nCol;
-				Edit(p_Grid, "StartEditing", p_strText);
-				if ((bool)Edit(p_Grid, "FinishEditing"))
-				{
-					return true;
-				}
-				Edit(p_Grid, "CancelEditing");
-				return false;
-			});
-		}
-
-		private static object Edit(C1FlexGrid p_Grid, string p_strMethod, params object[] p_args)
-		{
-			return typeof(C1FlexGrid).GetMethod(p_strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_Grid, p_args);
-		}
-
-		/// <summary>Raises a mouse button event on a control (the jog buttons act on press and release).</summary>
-		private static void Mouse(Control p_Ctl, string p_strMethod)
-		{
-			App.Ui(() => typeof(Control).GetMethod(p_strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_Ctl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) }));
 		}
 	}
 }

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
@@ -19,7 +17,7 @@ namespace SELNEFEN.Tests
 		public void AProgramWrittenToTheControllerReadsBackTheSame()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			FrmProgram frm = Open(D_PRG);
 			Write(frm, 2);
 
@@ -36,7 +34,7 @@ namespace SELNEFEN.Tests
 		public void VerifyReportsAMatchOrListsTheStepThatDiffers()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			FrmProgram frm = Open(D_PRG);
 			Write(frm, 3);
 			App.Press("tb12_DataVerify");
@@ -49,7 +47,7 @@ namespace SELNEFEN.Tests
 			FrmPrgCollationRst rst = App.Wait<FrmPrgCollationRst>();
 			C1FlexGrid grid = Get<C1FlexGrid>(rst, "flgData");
 			Assert.Equal(new[] { "2 OK × OK OK OK" }, App.Ui(() => Rows(grid, 0, 5)));
-			Close(rst, "btnClose");
+			App.Close(rst, "btnClose");
 			App.Begin(() => frm.Close());
 			App.Expect(394, DialogResult.No);
 		}
@@ -58,7 +56,7 @@ namespace SELNEFEN.Tests
 		public void AProgramOverItsStepLimitOrFailingTheCheckIsNotWrittenAndALongOneReadsInOneBatch()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			StringBuilder sb = new StringBuilder("\"XA-DT\"\r\n\"Program\"\r\n\"LONG\"\r\n120\r\n");
 			for (int i = 1; i < 120; i++)
 			{
@@ -92,7 +90,7 @@ namespace SELNEFEN.Tests
 		public void DeleteClearsOneProgramOrARangeAfterConfirmation()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			FrmProgram frm = Open(D_PRG);
 			Write(frm, 2);
 			Write(frm, 3);
@@ -110,19 +108,19 @@ namespace SELNEFEN.Tests
 			App.Until(() => (string)grid[2, 1] == "0", "program 2 to be deleted");
 			Assert.Equal(new[] { "", "PICK", "PICK" }, App.Ui(() => new[] { (string)grid[2, 2], (string)grid[3, 2], (string)grid[4, 2] }.Select(t => t.Trim()).ToArray()));
 
-			App.Ui(() => typeof(C1FlexGrid).GetMethod("MoveTo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { 4, 0, 3, 2 }));
+			App.Ui(() => App.Call(grid, "MoveTo", 4, 0, 3, 2));
 			Assert.Equal("3-4", App.Ui(() => dlg.lblPrgNo.Text));
 			App.Begin(() => Get<Button>(dlg, "btnDelete").PerformClick());
 			App.Expect(3132);
 			App.Until(() => (string)grid[3, 1] == "0" && (string)grid[4, 1] == "0" && ((string)grid[4, 2]).Trim() == "", "programs 3 and 4 to be deleted");
-			Close(dlg, "btnClose");
+			App.Close(dlg, "btnClose");
 		}
 
 		[Fact]
 		public void OnlineModelSettingWritesTheDefaultsOfTheChosenModels()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			App.Press("mnuSettingDeviceOnline");
 			FrmDeviceSelect dev = App.Wait<FrmDeviceSelect>();
 			// the controller's models: 20L-50, 20L-100, 28L-50, 28H-50
@@ -134,14 +132,14 @@ namespace SELNEFEN.Tests
 			FrmParameter prm = OpenParameters();
 			// 3 axes, with the default home velocity of the 20L-50 (10; the controller had 20)
 			Assert.Equal(new object[] { 2, "10", true, false }, App.Ui(() => new object[] { prm.cmbAxis.SelectedIndex, Get<TextBox>(prm, "txtVel1").Text, Get<TextBox>(prm, "txtVel3").Enabled, Get<TextBox>(prm, "txtVel4").Enabled }));
-			Close(prm, "btnClose");
+			App.Close(prm, "btnClose");
 		}
 
 		[Fact]
 		public void ParametersWrittenToTheControllerReadBackAndVerify()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			FrmParameter prm = OpenParameters();
 			TextBox txt = Get<TextBox>(prm, "txtOffset1");
 			Assert.Equal("100", App.Ui(() => txt.Text));
@@ -157,18 +155,18 @@ namespace SELNEFEN.Tests
 			App.Expect(685, DialogResult.No);
 			App.Begin(() => Get<Button>(prm, "btnCollation").PerformClick());
 			App.Expect(826);
-			Close(prm, "btnClose");
+			App.Close(prm, "btnClose");
 
 			prm = OpenParameters();
 			Assert.Equal("123", App.Ui(() => Get<TextBox>(prm, "txtOffset1").Text));
-			Close(prm, "btnClose");
+			App.Close(prm, "btnClose");
 		}
 
 		[Fact]
 		public void ParameterWriteForAnotherAxisCountAsksWhichCountToKeep()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			FrmParameter prm = OpenParameters();
 			ThreeAxes(prm);
 			App.Begin(() => Get<Button>(prm, "btnWriteSave").PerformClick());
@@ -179,7 +177,7 @@ namespace SELNEFEN.Tests
 			// the controller's count (4) is adopted and written
 			App.Expect(685, DialogResult.No);
 			Assert.Equal(3, App.Ui(() => prm.cmbAxis.SelectedIndex));
-			Close(prm, "btnClose");
+			App.Close(prm, "btnClose");
 			prm = OpenParameters();
 			Assert.Equal(3, App.Ui(() => prm.cmbAxis.SelectedIndex));
 
@@ -191,17 +189,17 @@ namespace SELNEFEN.Tests
 			App.Click(sel, "btnOK");
 			App.Expect(685, DialogResult.No);
 			App.Expect(3202);
-			Close(prm, "btnClose");
+			App.Close(prm, "btnClose");
 			prm = OpenParameters();
 			Assert.Equal(2, App.Ui(() => prm.cmbAxis.SelectedIndex));
-			Close(prm, "btnClose");
+			App.Close(prm, "btnClose");
 		}
 
 		[Fact]
 		public void SystemParametersWrittenToTheControllerReadBack()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			GoOnline();
 			App.Press("mnuViewSysParam");
 			FrmSysParam dlg = App.Wait<FrmSysParam>();
@@ -212,7 +210,7 @@ namespace SELNEFEN.Tests
 			App.Begin(() => Get<Button>(dlg, "btnWrite").PerformClick());
 			App.Expect(470, DialogResult.Yes);
 			App.Expect(4013);
-			Close(dlg, "btnClose");
+			App.Close(dlg, "btnClose");
 
 			// the next opening reads them from the controller, not from what the program keeps
 			App.Ui(() => Array.Clear(Common.g_SystemParam.nParam, 0, Common.g_SystemParam.nParam.Length));
@@ -220,14 +218,14 @@ namespace SELNEFEN.Tests
 			dlg = App.Wait<FrmSysParam>(f => f != dlg);
 			num = (NumericUpDown[])App.Field(dlg, "m_numParam");
 			App.Until(() => num[0].Value == 300 && num[16].Value == 5 && num[17].Value == 0 && num[71].Value == 42, "the values to be read back");
-			Close(dlg, "btnClose");
+			App.Close(dlg, "btnClose");
 		}
 
 		[Fact]
 		public void MonitorShowsTheInputsAndTogglesAnOutput()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			FrmPrgExec mon = OpenMonitor();
 			C1FlexGrid ls = Get<C1FlexGrid>(mon, "flgdLs");
 			C1FlexGrid out1 = Get<C1FlexGrid>(mon, "flgdOutput1");
@@ -238,7 +236,7 @@ namespace SELNEFEN.Tests
 			App.Until(() => (string)out1[2, 1] == strOn, "OUT3 to turn on");
 			App.Ui(() => DoubleClick(out1, 2));
 			App.Until(() => (string)out1[2, 1] == "-", "OUT3 to turn off");
-			Close(mon, "btnClose");
+			App.Close(mon, "btnClose");
 			Assert.True(App.Ui(() => ((ToolStripItem)App.Field(App.Frm, "tb14_Monitor")).Enabled));
 		}
 
@@ -246,7 +244,7 @@ namespace SELNEFEN.Tests
 		public void MonitorWatchListsTakeAndDropEntriesAndAreKept()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			FrmPrgExec mon = OpenMonitor();
 			App.Ui(() => Get<TabControl>(mon, "tabControl").SelectedIndex = 1);
 			C1FlexGrid flg = Get<C1FlexGrid>(mon, "flgdFlg");
@@ -271,7 +269,7 @@ namespace SELNEFEN.Tests
 				Get<Button>(mon, "btnFlgDelete").PerformClick();
 			});
 			Assert.Equal(new[] { "3 7" }, App.Ui(() => Rows(flg, 0, 1)));
-			Close(mon, "btnClose");
+			App.Close(mon, "btnClose");
 			App.Stop();
 			string strIni = File.ReadAllText(Path.Combine(App.Dir, "SELNEFEN.ini"));
 			Assert.Contains("Flg=3-7", strIni);
@@ -282,7 +280,7 @@ namespace SELNEFEN.Tests
 		public void MonitorRunsAWrittenProgramAndStopsIt()
 		{
 			if (App.RunsInChild(this, true)) return;
-			Start();
+			App.Start();
 			FrmProgram frm = Open(D_PRG);
 			Write(frm, 2);
 			FrmPrgExec mon = OpenMonitor();
@@ -293,7 +291,7 @@ namespace SELNEFEN.Tests
 			App.Ui(() =>
 			{
 				title.Row = 2;
-				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(title, new object[] { EventArgs.Empty });
+				App.Call(title, "OnClick", EventArgs.Empty);
 			});
 			App.Click(mon, "btnExec");
 			App.Until(() => "2".Equals(exec[1, 1]) && new[] { "ACC", "MOVE", "TIM", "END" }.Contains(exec[1, 3]), "program 2 to show running");
@@ -307,34 +305,16 @@ namespace SELNEFEN.Tests
 			// a program is not written while one runs
 			App.Click(mon, "btnExec");
 			App.Until(() => "2".Equals(exec[1, 1]), "program 2 to run");
-			Close(mon, "btnClose");
+			App.Close(mon, "btnClose");
 			App.Press("tb11_WriteCt");
 			Assert.Equal(Common.GetResourceStr(451) + "\r\n\r\n" + Common.GetResourceStr(452), App.Answer());
 			App.Until(() => ((ToolStripItem)App.Field(App.Frm, "tb11_WriteCt")).Enabled, "the write to end");
 		}
 
-		// App.Start. Mono's X11 driver posts the quit message to the main window and drops it when that
-		// window's handle has gone first, and the program then never ends: it is posted once more from
-		// another thread, which sends it to the driver's own window.
-		private static void Start()
-		{
-			App.Start();
-			App.Ui(() => App.Frm.HandleDestroyed += (s, e) => new Thread(() => typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostQuitMessage", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { 0 })).Start());
-		}
-
-		// Presses a dialog's closing button and waits until its modal loop has ended.
-		private static void Close(Form p_Frm, string p_strButton)
-		{
-			App.Click(p_Frm, p_strButton);
-			App.Until(() => !p_Frm.Visible, p_Frm.GetType().Name + " to close");
-		}
-
 		private static FrmProgram Open(string p_strText)
 		{
-			string strPath = Path.Combine(App.Dir, "t.prg");
-			File.WriteAllText(strPath, p_strText, Encoding.GetEncoding("shift_jis"));
 			App.Press("mnuOpenPrg");
-			App.ChooseFile(strPath);
+			App.ChooseFile(App.WriteFile("t.prg", p_strText));
 			return App.Wait<FrmProgram>();
 		}
 
@@ -355,7 +335,7 @@ namespace SELNEFEN.Tests
 		private static void DoubleClick(C1FlexGrid p_Grid, int p_nRow)
 		{
 			p_Grid.Row = p_nRow;
-			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_Grid, new object[] { EventArgs.Empty });
+			App.Call(p_Grid, "OnDoubleClick", EventArgs.Empty);
 		}
 
 		private static void GoOnline()

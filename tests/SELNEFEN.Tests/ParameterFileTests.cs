@@ -1,5 +1,4 @@
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,30 +18,30 @@ namespace SELNEFEN.Tests
 		{
 			if (App.RunsInChild(this)) return;
 			App.Start();
-			string strIn = Write("in.pmt", D_PMT);
+			string strIn = App.WriteFile("in.pmt", D_PMT);
 			FrmParameter frm = Show();
 			Assert.True(App.Ui(() => ((RadioButton)App.Field(frm, "rdoFile")).Checked));
-			Press(frm, "btnReadOpen");
+			App.Push(frm, "btnReadOpen");
 			App.ChooseFile(strIn);
 			App.Until(() => Text(frm, "txtOffset1") == "100", "the file's values");
 			Assert.Equal("50.000 100.000 8 10", App.Ui(() => Text(frm, "txtStroke1") + " " + Text(frm, "txtStroke2") + " " + Text(frm, "txtLead4") + " " + Text(frm, "txtInpWID3")));
 
 			App.Ui(() => ((Control)App.Field(frm, "txtOffset2")).Text = "200");
 			string strOut = Path.Combine(App.Dir, "out.pmt");
-			Press(frm, "btnWriteSave");
+			App.Push(frm, "btnWriteSave");
 			App.ChooseFile(strOut);
 			App.Until(() => File.Exists(strOut), "the save");
 			Assert.Equal(D_PMT.Replace("\r\n100,100,100,100\r\n50", "\r\n100,200,100,100\r\n50"), File.ReadAllText(strOut));
 
-			Press(frm, "btnCollation");
+			App.Push(frm, "btnCollation");
 			App.ChooseFile(strOut);
 			App.Expect(826);
-			Press(frm, "btnCollation");
+			App.Push(frm, "btnCollation");
 			App.ChooseFile(strIn);
 			string strMsg = App.Answer();
 			Assert.StartsWith(Common.GetResourceStr(823), strMsg);
 			Assert.Contains("OFFSET(2", strMsg);
-			Close(frm);
+			App.Close(frm);
 		}
 
 		[Fact]
@@ -50,24 +49,24 @@ namespace SELNEFEN.Tests
 		{
 			if (App.RunsInChild(this)) return;
 			App.Start();
-			string strIn = Write("in.pmt", D_PMT);
+			string strIn = App.WriteFile("in.pmt", D_PMT);
 			FrmParameter frm = Show();
 			// nothing read yet: every field is empty
-			Press(frm, "btnWriteSave");
+			App.Push(frm, "btnWriteSave");
 			string strMsg = App.Answer();
 			Assert.StartsWith(Common.GetResourceStr(7) + "\r\n" + Common.GetResourceStr(8) + "\r\n\r\n", strMsg);
 			Assert.Contains("1. OFFSET(1", strMsg);
 
-			Press(frm, "btnReadOpen");
+			App.Push(frm, "btnReadOpen");
 			App.ChooseFile(strIn);
 			App.Until(() => Text(frm, "txtOffset1") == "100", "the file's values");
 			// a lead of 2 allows a JOG speed of 50 at most
 			App.Ui(() => ((Control)App.Field(frm, "txtJogVel1")).Text = "51");
-			Press(frm, "btnWriteSave");
+			App.Push(frm, "btnWriteSave");
 			strMsg = App.Answer();
 			Assert.StartsWith(Common.GetResourceStr(9) + "\r\n" + Common.GetResourceStr(10) + "\r\n\r\n", strMsg);
 			Assert.Contains("4. JOG VEL(1", strMsg);
-			Close(frm);
+			App.Close(frm);
 		}
 
 		[Fact]
@@ -79,7 +78,7 @@ namespace SELNEFEN.Tests
 			File.WriteAllText(Path.Combine(App.Dir, "pdtnxastpr.lst"), strDef.Replace("\r\n12\r\n", "\r\n11\r\n").Replace("\"XA- 28H-050\",100,50,10,10,5,1,5000,8,800,20,0,\" 28H050\"\r\n", ""));
 			App.Start();
 			FrmParameter frm = Show();
-			Press(frm, "btnInit");
+			App.Push(frm, "btnInit");
 			FrmDeviceSelect dlg = App.Wait<FrmDeviceSelect>();
 			// axis 2: 35H-100 instead of the INI's 20L-100
 			App.Ui(() =>
@@ -92,7 +91,7 @@ namespace SELNEFEN.Tests
 			Assert.Equal("4" + Common.GetResourceStr(593) + " : " + Common.GetResourceStr(3209), App.Answer());
 			App.Until(() => Text(frm, "txtLead1") == "2", "the default values");
 			Assert.Equal("10 100.000 100 10 4 |", App.Ui(() => Text(frm, "txtLead2") + " " + Text(frm, "txtStroke2") + " " + Text(frm, "txtAlarm1") + " " + Text(frm, "txtInpWID2") + " " + Text(frm, "txtLead3") + " |" + Text(frm, "txtLead4")));
-			Close(frm);
+			App.Close(frm);
 		}
 
 		[Fact]
@@ -111,32 +110,13 @@ namespace SELNEFEN.Tests
 			Assert.Equal(strWarn, App.Answer(DialogResult.Yes));
 			App.Until(() => ((Control)App.Field(frm, "txtAutoPrg")).Enabled, "the special fields");
 			Assert.True(App.Ui(() => ((Control)App.Field(frm, "cmbAxis")).Enabled && ((Control)App.Field(frm, "txtPgTimer4")).Enabled));
-			Close(frm);
-		}
-
-		private static string Write(string p_strName, string p_strText)
-		{
-			string strPath = Path.Combine(App.Dir, p_strName);
-			File.WriteAllText(strPath, p_strText, Encoding.GetEncoding("shift_jis"));
-			return strPath;
+			App.Close(frm);
 		}
 
 		private static FrmParameter Show()
 		{
 			App.Press("mnuViewParameta");
 			return App.Wait<FrmParameter>();
-		}
-
-		private static void Close(FrmParameter p_Frm)
-		{
-			App.Click(p_Frm, "btnClose");
-			App.Until(() => !p_Frm.Visible, "the parameter screen to close");
-		}
-
-		// Clicks a button of the parameter screen that opens a dialog or a message.
-		private static void Press(FrmParameter p_Frm, string p_strButton)
-		{
-			App.Begin(() => ((Button)App.Field(p_Frm, p_strButton)).PerformClick());
 		}
 
 		private static string Text(FrmParameter p_Frm, string p_strField)

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
@@ -33,36 +32,12 @@ namespace SELNEFEN.Tests
 			return sb.ToString();
 		}
 
-		private static string Write(string p_strName, string p_strText)
-		{
-			string strPath = Path.Combine(App.Dir, p_strName);
-			File.WriteAllText(strPath, p_strText, Encoding.GetEncoding("shift_jis"));
-			return strPath;
-		}
-
 		/// <summary>A parameter file for two axes, XA- 35L-050 and XA- 20H-100.</summary>
 		private static string Pmt()
 		{
 			Func<int, string> zero = n => string.Concat(Enumerable.Repeat("0,0,0,0\r\n", n));
-			return Write("two.pmt", "\"XA-DT\",\"PRM\"\r\n5\r\n\"HOME\",6,4\r\n" + zero(6) + "\"AXIS\",7,4\r\n8000,13334,0,0\r\n5,6,0,0\r\n800,800,0,0\r\n" + zero(3)
+			return App.WriteFile("two.pmt", "\"XA-DT\",\"PRM\"\r\n5\r\n\"HOME\",6,4\r\n" + zero(6) + "\"AXIS\",7,4\r\n8000,13334,0,0\r\n5,6,0,0\r\n800,800,0,0\r\n" + zero(3)
 				+ "\" 35L050\",\" 20H100\",0,0\r\n\"PG\",2,4\r\n" + zero(2) + "\"ETC\",9,4\r\n" + zero(9) + "\"SPECIAL\",10,4\r\n" + zero(1) + "3,0,0,0\r\n" + zero(8));
-		}
-
-		private static object Call(object p_Obj, string p_strMethod, params object[] p_args)
-		{
-			return p_Obj.GetType().GetMethod(p_strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(p_Obj, p_args);
-		}
-
-		/// <summary>Drags a file over the main window and drops it there if the window takes it.</summary>
-		private static DragDropEffects Drop(string p_strPath)
-		{
-			DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { p_strPath }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
-			App.Ui(() => Call(App.Frm, "OnDragEnter", e));
-			if (e.Effect != DragDropEffects.None)
-			{
-				App.Begin(() => Call(App.Frm, "OnDragDrop", e));
-			}
-			return e.Effect;
 		}
 
 		private static C1FlexGrid Grid()
@@ -76,34 +51,13 @@ namespace SELNEFEN.Tests
 			App.Ui(() =>
 			{
 				p_grid.Focus();
-				Call(p_grid, "MoveTo", p_nRow, p_nCol, p_nRowSel, p_nColSel);
-			});
-		}
-
-		/// <summary>Types a value into a cell; false when the grid refuses it (the editor stays open).</summary>
-		private static bool Edit(C1FlexGrid p_grid, int p_nRow, int p_nCol, string p_strText)
-		{
-			Select(p_grid, p_nRow, p_nCol, p_nRow, p_nCol);
-			return App.Ui(() =>
-			{
-				Call(p_grid, "StartEditing", (object)null);
-				p_grid.Editor.Text = p_strText;
-				return (bool)Call(p_grid, "FinishEditing");
+				App.Call(p_grid, "MoveTo", p_nRow, p_nCol, p_nRowSel, p_nColSel);
 			});
 		}
 
 		private static string[] Row(C1FlexGrid p_grid, int p_nRow)
 		{
 			return App.Ui(() => Enumerable.Range(0, 6).Select(c => (p_grid[p_nRow, c] ?? "").ToString()).ToArray());
-		}
-
-		/// <summary>
-		/// Waits until no dialog is modal any more: Mono ignores closing the main window while a
-		/// dialog just answered has not yet left its modal loop.
-		/// </summary>
-		private static void Settled()
-		{
-			App.Until(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), "the dialogs closed");
 		}
 
 		private static string Ini()
@@ -199,7 +153,7 @@ namespace SELNEFEN.Tests
 		public void OpenFromTheMenuKeepsTheFileModelsInTheIni()
 		{
 			if (App.RunsInChild(this)) return;
-			string strFile = Write("b.xad", Xad(D_FILE_MODELS, "2,100,3,200,0,0,1,300,first", "1,1000,1,2000,1,3000,1,4000,second"));
+			string strFile = App.WriteFile("b.xad", Xad(D_FILE_MODELS, "2,100,3,200,0,0,1,300,first", "1,1000,1,2000,1,3000,1,4000,second"));
 			App.Start();
 			App.Press("mnuOpenPos");
 			App.ChooseFile(strFile);
@@ -219,16 +173,16 @@ namespace SELNEFEN.Tests
 		public void ADroppedFileWithOtherModelsAsksWhichModelsToUse()
 		{
 			if (App.RunsInChild(this)) return;
-			string strA = Write("a.xad", Xad(D_INI_MODELS, "1,10,1,20,1,30,1,40,a"));
-			string strB = Write("b.xad", Xad(D_FILE_MODELS, "2,100,1,200,1,300,1,400,b"));
+			string strA = App.WriteFile("a.xad", Xad(D_INI_MODELS, "1,10,1,20,1,30,1,40,a"));
+			string strB = App.WriteFile("b.xad", Xad(D_FILE_MODELS, "2,100,1,200,1,300,1,400,b"));
 			string strPmt = Pmt();
 			App.Start();
-			Assert.Equal(DragDropEffects.None, Drop(Write("a.txt", "")));
-			Assert.Equal(DragDropEffects.Copy, Drop(strA));
+			Assert.Equal(DragDropEffects.None, App.Drop(App.WriteFile("a.txt", "")));
+			Assert.Equal(DragDropEffects.Copy, App.Drop(strA));
 			C1FlexGrid grid = Grid();
 			Assert.Equal("a", App.Ui(() => grid[2, 5]));
 			// keep the models set up, take the file's positions
-			Drop(strB);
+			App.Drop(strB);
 			App.Click(App.Wait<FrmAxisSettingSel>(), "btnOK");
 			App.Until(() => "b".Equals(grid[2, 5]), "b.xad shown");
 			Assert.Equal(Common.GetResourceStr(220) + ":XA- 20L-050_", App.Ui(() => grid[0, 1]));
@@ -240,7 +194,7 @@ namespace SELNEFEN.Tests
 			App.Click(dlg, "btnOK");
 			App.Until(() => (Common.GetResourceStr(220) + ":XA- 35L-050_").Equals(grid[0, 1]), "b.xad's models shown");
 			// read the models from a parameter file
-			Drop(strA);
+			App.Drop(strA);
 			dlg = App.Wait<FrmAxisSettingSel>();
 			App.Ui(() => ((RadioButton)App.Field(dlg, "rdoReadParam")).Checked = true);
 			App.Click(dlg, "btnOK");
@@ -262,13 +216,13 @@ namespace SELNEFEN.Tests
 			if (App.RunsInChild(this)) return;
 			App.Start();
 			string strBadFile = Common.GetResourceStr(21) + "\r\n" + Common.GetResourceStr(20);
-			Drop(Write("kind.xad", Xad(D_INI_MODELS).Replace("XA-DT", "XA-ZZ")));
+			App.Drop(App.WriteFile("kind.xad", Xad(D_INI_MODELS).Replace("XA-DT", "XA-ZZ")));
 			Assert.Equal(strBadFile, App.Answer());
-			Drop(Write("model.xad", Xad(D_INI_MODELS.Replace("28H", "99H"), "1,1,1,1,1,1,1,1,")));
+			App.Drop(App.WriteFile("model.xad", Xad(D_INI_MODELS.Replace("28H", "99H"), "1,1,1,1,1,1,1,1,")));
 			Assert.Equal(Common.GetResourceStr(367) + "\r\n" + Common.GetResourceStr(20), App.Answer());
-			Drop(Write("row.xad", Xad(D_INI_MODELS) + "1,\" 30\",\" 10\",\" 1\",\" 5\"\r\n"));
+			App.Drop(App.WriteFile("row.xad", Xad(D_INI_MODELS) + "1,\" 30\",\" 10\",\" 1\",\" 5\"\r\n"));
 			Assert.Equal(strBadFile, App.Answer());
-			Settled();
+			App.Settle();
 			Assert.Empty(App.Ui(() => App.Frm.MdiChildren));
 		}
 
@@ -278,16 +232,16 @@ namespace SELNEFEN.Tests
 			if (App.RunsInChild(this)) return;
 			App.Start();
 			C1FlexGrid grid = NewTable(3);
-			Assert.True(Edit(grid, 2, 1, "1000"));
-			Assert.True(Edit(grid, 3, 1, "+500"));
-			Assert.True(Edit(grid, 4, 1, "-300"));
-			Assert.True(Edit(grid, 2, 2, "40000"));
-			Assert.True(Edit(grid, 2, 5, "home"));
+			Assert.True(App.Edit(grid, 2, 1, "1000"));
+			Assert.True(App.Edit(grid, 3, 1, "+500"));
+			Assert.True(App.Edit(grid, 4, 1, "-300"));
+			Assert.True(App.Edit(grid, 2, 2, "40000"));
+			Assert.True(App.Edit(grid, 2, 5, "home"));
 			// out of range for axis 2 (max 40000 pulses): refused, the status bar shows the range
-			Assert.False(Edit(grid, 3, 2, "40001"));
+			Assert.False(App.Edit(grid, 3, 2, "40001"));
 			Assert.Equal("N", App.Ui(() => grid[3, 2]));
 			Assert.Equal(Common.GetResourceStr(50) + "0" + Common.GetResourceStr(51) + "40000" + Common.GetResourceStr(53), App.Ui(() => ((ToolStripItem)App.Field(App.Frm, "lblStatus")).Text));
-			Assert.True(Edit(grid, 3, 2, "n"));
+			Assert.True(App.Edit(grid, 3, 2, "n"));
 			Assert.Equal("N", App.Ui(() => grid[3, 2]));
 			// Options > display in mm
 			App.Begin(() => App.Frm.mnuViewOption.PerformClick());
@@ -295,10 +249,10 @@ namespace SELNEFEN.Tests
 			App.Ui(() => opt.optDispPos_mm.Checked = true);
 			App.Click(opt, "btnOK");
 			App.Until(() => "2.500".Equals(grid[2, 1]), "1000 pulses shown as 2.500 mm");
-			Assert.True(Edit(grid, 3, 3, "12.5"));
+			Assert.True(App.Edit(grid, 3, 3, "12.5"));
 			Assert.Equal("12.500", App.Ui(() => grid[3, 3]));
-			Assert.False(Edit(grid, 4, 3, "50.01"));
-			Assert.True(Edit(grid, 4, 3, "+50"));
+			Assert.False(App.Edit(grid, 4, 3, "50.01"));
+			Assert.True(App.Edit(grid, 4, 3, "+50"));
 
 			string strFile = Path.Combine(App.Dir, "saved.xad");
 			App.Press("mnuFileSaveAs");
@@ -314,13 +268,13 @@ namespace SELNEFEN.Tests
 			App.Start();
 			C1FlexGrid grid = NewTable(3);
 			FrmPosition pos = App.Wait<FrmPosition>();
-			Edit(grid, 2, 1, "1000");
-			Edit(grid, 2, 5, "one");
+			App.Edit(grid, 2, 1, "1000");
+			App.Edit(grid, 2, 5, "one");
 			// context menu: copy the first row
 			Select(grid, 2, 1, 2, 5);
 			App.Ui(() =>
 			{
-				Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+				App.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
 				((ToolStripItem)App.Field(pos, "mnuCopy")).PerformClick();
 			});
 			Assert.Equal("1000\tN\tN\tN\tone", App.Ui(() => Clipboard.GetText()));
@@ -346,7 +300,7 @@ namespace SELNEFEN.Tests
 			Assert.Equal(new[] { "3", "1000", "N", "N", "N", "one" }, Row(grid, 4));
 			App.Press("mnuClose");
 			App.Expect(394, DialogResult.No);
-			Settled();
+			App.Settle();
 			Assert.Empty(App.Ui(() => App.Frm.MdiChildren));
 		}
 
@@ -354,9 +308,9 @@ namespace SELNEFEN.Tests
 		public void CheckListsThePositionsOutOfRange()
 		{
 			if (App.RunsInChild(this)) return;
-			string strFile = Write("a.xad", Xad(D_INI_MODELS, "1,1,1,1,1,1,1,1,", "1,20001,1,1,1,1,1,1,", "1,1,1,1,1,1,1,5001,"));
+			string strFile = App.WriteFile("a.xad", Xad(D_INI_MODELS, "1,1,1,1,1,1,1,1,", "1,20001,1,1,1,1,1,1,", "1,1,1,1,1,1,1,5001,"));
 			App.Start();
-			Drop(strFile);
+			App.Drop(strFile);
 			Grid();
 			App.Press("tb10_DataCheck");
 			App.Click(App.Wait<FrmSelectPosNo3>(), "btnOK");
@@ -371,38 +325,38 @@ namespace SELNEFEN.Tests
 			App.Ui(() => sel.numEnd.Value = 1);
 			App.Click(sel, "btnOK");
 			App.Expect(140);
-			Settled();
+			App.Settle();
 		}
 
 		[Fact]
 		public void SaveAndCloseWithTheSavePrompt()
 		{
 			if (App.RunsInChild(this)) return;
-			string strFile = Write("a.xad", Xad(D_INI_MODELS, "1,1,1,1,1,1,1,1,", "1,20001,1,1,1,1,1,1,"));
+			string strFile = App.WriteFile("a.xad", Xad(D_INI_MODELS, "1,1,1,1,1,1,1,1,", "1,20001,1,1,1,1,1,1,"));
 			App.Start();
-			Drop(strFile);
+			App.Drop(strFile);
 			C1FlexGrid grid = Grid();
 			// a position out of range is listed and nothing is written
-			Edit(grid, 2, 5, "x");
+			App.Edit(grid, 2, 5, "x");
 			App.Press("mnuFileSave");
 			App.Click(App.Wait<FrmCollationRst>(), "btnClose");
-			Edit(grid, 3, 1, "20000");
+			App.Edit(grid, 3, 1, "20000");
 			App.Press("mnuFileSave");
 			App.Until(() => File.ReadAllText(strFile).Contains("\" 20000\""), "the file saved");
 			Assert.Equal(Xad(D_INI_MODELS, "1,1,1,1,1,1,1,1,x", "1,20000,1,1,1,1,1,1,"), File.ReadAllText(strFile));
 			// Close: Yes saves
-			Edit(grid, 2, 1, "+5");
+			App.Edit(grid, 2, 1, "+5");
 			App.Press("mnuClose");
 			App.Expect(394, DialogResult.Yes);
-			Settled();
+			App.Settle();
 			Assert.Empty(App.Ui(() => App.Frm.MdiChildren));
 			Assert.Equal(Xad(D_INI_MODELS, "2,5,1,1,1,1,1,1,x", "1,20000,1,1,1,1,1,1,"), File.ReadAllText(strFile));
 			// Close: No discards
-			Drop(strFile);
-			Edit(Grid(), 2, 1, "7");
+			App.Drop(strFile);
+			App.Edit(Grid(), 2, 1, "7");
 			App.Press("mnuClose");
 			App.Expect(394, DialogResult.No);
-			Settled();
+			App.Settle();
 			Assert.Empty(App.Ui(() => App.Frm.MdiChildren));
 			Assert.Equal(Xad(D_INI_MODELS, "2,5,1,1,1,1,1,1,x", "1,20000,1,1,1,1,1,1,"), File.ReadAllText(strFile));
 		}
@@ -457,7 +411,7 @@ namespace SELNEFEN.Tests
 				Assert.NotEmpty(App.Ui(() => lbl.Text).Trim());
 			}
 			App.Click(about, "cmdOK");
-			Settled();
+			App.Settle();
 
 			NewTable(3);
 			App.Press("mnuNewPrg");

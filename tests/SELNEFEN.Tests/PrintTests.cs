@@ -90,7 +90,7 @@ namespace SELNEFEN.Tests
 			// stroke in pulses printed in mm through lead and pulses per turn
 			Assert.Matches(@"1\.STROKE:\s+50\.000\s+100\.000\s+50\.000\s+50\.000", strPdf);
 			Assert.Matches(@"7\.ACTUATOR:\s+20L050\s+20L100\s+28L050\s+28H050", strPdf);
-			Close(frm);
+			App.Close(frm);
 		}
 
 		[Fact]
@@ -120,14 +120,7 @@ namespace SELNEFEN.Tests
 			App.Expect(684);
 			PressPrint();
 			Assert.Matches(@"1\.OFFSET:\s+111\s+102\s+103\s+104", Pdf(start));
-			Close(frm);
-		}
-
-		/// <summary>Closes the parameter window and waits until its modal loop has ended.</summary>
-		private static void Close(FrmParameter p_Frm)
-		{
-			App.Click(p_Frm, "btnClose");
-			App.Until(() => !p_Frm.Visible, "the parameter window to close");
+			App.Close(frm);
 		}
 
 		/// <summary>Waits for the print dialog, checks that it offers CUPS's PDF printer and presses its OK.</summary>

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
@@ -11,9 +9,6 @@ namespace SELNEFEN.Tests
 	/// <summary>Program data (*.prg) in the program window: new, open, edit, sub-program tabs, check, save and close.</summary>
 	public class ProgramFileTests
 	{
-		private const int WM_KEYDOWN = 0x0100;
-		private const int WM_CHAR = 0x0102;
-
 		[Fact]
 		public void ANewProgramIsTypedCheckedSavedAndClosed()
 		{
@@ -23,14 +18,14 @@ namespace SELNEFEN.Tests
 			FrmProgram frm = App.Wait<FrmProgram>();
 			C1FlexGrid g = frm.flgdProg;
 			Assert.Equal(Common.GetResourceStr(733) + " " + Common.GetResourceStr(213), App.Ui(() => frm.Text));
-			App.Ui(() => Type((Control)App.Field(frm, "txtProgramTitle"), "DEMO"));
+			App.Ui(() => App.Type((Control)App.Field(frm, "txtProgramTitle"), "DEMO"));
 			// the command is upper-cased; one not in command.lst and an operand over 7 characters are refused
-			Assert.False(Edit(g, 1, 1, "foo"));
-			Assert.True(Edit(g, 1, 1, "move"));
-			Assert.False(Edit(g, 1, 2, "12345678"));
-			Assert.True(Edit(g, 1, 2, "1"));
-			App.Ui(() => Key(g, Keys.Down));
-			Assert.True(Edit(g, 2, 1, "end"));
+			Assert.False(App.Edit(g, 1, 1, "foo"));
+			Assert.True(App.Edit(g, 1, 1, "move"));
+			Assert.False(App.Edit(g, 1, 2, "12345678"));
+			Assert.True(App.Edit(g, 1, 2, "1"));
+			App.Ui(() => App.Key(g, Keys.Down));
+			Assert.True(App.Edit(g, 2, 1, "end"));
 			Assert.Equal(new object[] { "MOVE", "1", "END" }, App.Ui(() => new[] { g[1, 1], g[1, 2], g[2, 1] }));
 
 			App.Press("tb10_DataCheck");
@@ -50,7 +45,7 @@ namespace SELNEFEN.Tests
 		{
 			if (App.RunsInChild(this)) return;
 			App.Start();
-			string strGood = Write("good.prg", "\"XA-DT\"\r\n\"Program\"\r\n\"TITLE1\"\r\n2\r\n\"ACC\",\"50\",\"\",\"\",\"\",\"加速@1\"\r\n\"END\",\"\",\"\",\"\",\"\",\"\"\r\n");
+			string strGood = App.WriteFile("good.prg", "\"XA-DT\"\r\n\"Program\"\r\n\"TITLE1\"\r\n2\r\n\"ACC\",\"50\",\"\",\"\",\"\",\"加速@1\"\r\n\"END\",\"\",\"\",\"\",\"\",\"\"\r\n");
 			App.Press("mnuOpenPrg");
 			App.ChooseFile(strGood);
 			FrmProgram frm = App.Wait<FrmProgram>();
@@ -58,19 +53,19 @@ namespace SELNEFEN.Tests
 			Assert.Equal("TITLE1", App.Ui(() => ((Control)App.Field(frm, "txtProgramTitle")).Text));
 			Assert.Equal(new object[] { "ACC", "50", "加速@1", "END" }, App.Ui(() => new[] { frm.flgdProg[1, 1], frm.flgdProg[1, 2], frm.flgdProg[1, 6], frm.flgdProg[2, 1] }));
 
-			string strDrop = Write("drop.prg", "\"XA-DT\"\r\n\"Program\"\r\n\"\"\r\n1\r\n\"MOVE\",\"3\",\"\",\"I1\",\"\",\"\"\r\n");
-			App.Ui(() => Drop(strDrop));
+			string strDrop = App.WriteFile("drop.prg", "\"XA-DT\"\r\n\"Program\"\r\n\"\"\r\n1\r\n\"MOVE\",\"3\",\"\",\"I1\",\"\",\"\"\r\n");
+			Assert.Equal(DragDropEffects.Copy, App.Drop(strDrop));
 			frm = App.Wait<FrmProgram>(f => f.Text.EndsWith("drop"));
 			Assert.Equal(new object[] { "MOVE", "3", "I1" }, App.Ui(() => new[] { frm.flgdProg[1, 1], frm.flgdProg[1, 2], frm.flgdProg[1, 4] }));
 
 			// a wrong kind line, and a step without its six fields
 			string strMsg = Common.GetResourceStr(132) + "\r\n" + Common.GetResourceStr(20);
-			string strBad = Write("bad.prg", "\"XA-XX\"\r\n\"Program\"\r\n\"\"\r\n0\r\n");
+			string strBad = App.WriteFile("bad.prg", "\"XA-XX\"\r\n\"Program\"\r\n\"\"\r\n0\r\n");
 			App.Press("mnuOpenPrg");
 			App.ChooseFile(strBad);
 			Assert.Equal(strMsg, App.Answer());
-			strBad = Write("bad2.prg", "\"XA-DT\"\r\n\"Program\"\r\n\"\"\r\n1\r\n\"MOVE\",\"1\",\"\"\r\n");
-			App.Begin(() => Drop(strBad));
+			strBad = App.WriteFile("bad2.prg", "\"XA-DT\"\r\n\"Program\"\r\n\"\"\r\n1\r\n\"MOVE\",\"1\",\"\"\r\n");
+			App.Drop(strBad);
 			Assert.Equal(strMsg, App.Answer());
 			Assert.Equal(2, App.Ui(() => App.Frm.MdiChildren.Length));
 		}
@@ -83,7 +78,7 @@ namespace SELNEFEN.Tests
 			FrmProgram frm = Open("\"ACC\",\"50\",\"\",\"\",\"\",\"a\"\r\n\"MOVE\",\"1\",\"\",\"\",\"\",\"\"\r\n\"END\",\"\",\"\",\"\",\"\",\"\"\r\n", 3);
 			C1FlexGrid g = frm.flgdProg;
 			// row 1, command to comment: Edit > Copy
-			App.Ui(() => { g.Row = 1; g.Col = 1; for (int i = 0; i < 5; i++) Key(g, Keys.Right | Keys.Shift); });
+			App.Ui(() => { g.Row = 1; g.Col = 1; for (int i = 0; i < 5; i++) App.Key(g, Keys.Right | Keys.Shift); });
 			App.Press("mnuEditCopy");
 			// a blank row before END: toolbar Insert
 			App.Until(() => Clipboard.GetText().StartsWith("ACC\t50"), "the copy");
@@ -93,7 +88,7 @@ namespace SELNEFEN.Tests
 			// context menu Paste into it
 			App.Ui(() =>
 			{
-				Invoke(g, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+				App.Call(g, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
 				Assert.Same(App.Field(frm, "ctxPrgEditMenu"), g.ContextMenuStrip);
 				((ToolStripMenuItem)App.Field(frm, "mnuPaste")).PerformClick();
 			});
@@ -165,7 +160,7 @@ namespace SELNEFEN.Tests
 			if (App.RunsInChild(this)) return;
 			App.Start();
 			FrmProgram frm = Open("\"MOVE\",\"1\",\"\",\"\",\"\",\"\"\r\n\"END\",\"\",\"\",\"\",\"\",\"\"\r\n", 2);
-			Assert.True(Edit(frm.flgdProg, 1, 2, "2"));
+			Assert.True(App.Edit(frm.flgdProg, 1, 2, "2"));
 			string strPath = Path.Combine(App.Dir, "copy.prg");
 			App.Press("mnuFileSaveAs");
 			App.ChooseFile(strPath);
@@ -173,7 +168,7 @@ namespace SELNEFEN.Tests
 			Assert.EndsWith("copy", App.Ui(() => frm.Text));
 			Assert.Contains("\"MOVE\",\"2\"", File.ReadAllText(strPath));
 
-			Assert.True(Edit(frm.flgdProg, 1, 2, "3"));
+			Assert.True(App.Edit(frm.flgdProg, 1, 2, "3"));
 			App.Press("mnuClose");
 			App.Expect(394, DialogResult.Cancel);
 			Assert.False(App.Ui(() => frm.IsDisposed));
@@ -183,18 +178,11 @@ namespace SELNEFEN.Tests
 			Assert.Contains("\"MOVE\",\"3\"", File.ReadAllText(strPath));
 		}
 
-		private static string Write(string p_strName, string p_strText)
-		{
-			string strPath = Path.Combine(App.Dir, p_strName);
-			File.WriteAllText(strPath, p_strText, Encoding.GetEncoding("shift_jis"));
-			return strPath;
-		}
-
 		// Opens a program file of the given steps from File > Open.
 		private static FrmProgram Open(string p_strSteps, int p_nSteps)
 		{
 			App.Press("mnuOpenPrg");
-			App.ChooseFile(Write("test.prg", "\"XA-DT\"\r\n\"Program\"\r\n\"T\"\r\n" + p_nSteps + "\r\n" + p_strSteps));
+			App.ChooseFile(App.WriteFile("test.prg", "\"XA-DT\"\r\n\"Program\"\r\n\"T\"\r\n" + p_nSteps + "\r\n" + p_strSteps));
 			return App.Wait<FrmProgram>();
 		}
 
@@ -216,62 +204,11 @@ namespace SELNEFEN.Tests
 			return string.Join(",", arr);
 		}
 
-		// Types into a grid cell as the user does (keys to the grid, then to its editor, then Enter); false when the grid refused it (the edit is then dropped with Escape).
-		private static bool Edit(C1FlexGrid p_Grid, int p_nRow, int p_nCol, string p_strText)
-		{
-			return App.Ui(() =>
-			{
-				p_Grid.Row = p_nRow;
-				p_Grid.Col = p_nCol;
-				Msg(p_Grid, WM_CHAR, p_strText[0]);
-				Type(p_Grid.Editor, p_strText.Substring(1));
-				Key(p_Grid.Editor, Keys.Enter);
-				if (p_Grid.Editor == null)
-				{
-					return true;
-				}
-				Key(p_Grid.Editor, Keys.Escape);
-				return false;
-			});
-		}
-
-		private static void Type(Control p_Ctrl, string p_strText)
-		{
-			foreach (char c in p_strText)
-			{
-				Msg(p_Ctrl, WM_CHAR, c);
-			}
-		}
-
-		private static void Key(Control p_Ctrl, Keys p_Key)
-		{
-			Invoke(p_Ctrl, "OnKeyDown", new KeyEventArgs(p_Key));
-		}
-
-		private static void Msg(Control p_Ctrl, int p_nMsg, int p_nParam)
-		{
-			Invoke(p_Ctrl, "WndProc", Message.Create(p_Ctrl.Handle, p_nMsg, (IntPtr)p_nParam, IntPtr.Zero));
-		}
-
 		// Releases the mouse on a tab's close mark.
 		private static void CloseTab(TabControlEx p_Tabs, int p_nIndex)
 		{
 			System.Drawing.Rectangle rc = p_Tabs.GetTabRect(p_nIndex);
-			Invoke(p_Tabs, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, rc.Right - 9, rc.Top + rc.Height / 2, 0));
-		}
-
-		// Drops a file on the main window.
-		private static void Drop(string p_strPath)
-		{
-			DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { p_strPath }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
-			Invoke(App.Frm, "OnDragEnter", e);
-			Assert.Equal(DragDropEffects.Copy, e.Effect);
-			Invoke(App.Frm, "OnDragDrop", e);
-		}
-
-		private static void Invoke(object p_Obj, string p_strMethod, object p_Arg)
-		{
-			typeof(Control).GetMethod(p_strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_Obj, new[] { p_Arg });
+			App.Call(p_Tabs, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, rc.Right - 9, rc.Top + rc.Height / 2, 0));
 		}
 	}
 }

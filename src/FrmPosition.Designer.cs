@@ -2132,6 +2132,8 @@ namespace SELNEFEN
 			this.Load += new EventHandler(this.FrmPosition_Load);
 			this.Enter += new EventHandler(this.FrmPosition_Enter);
 			this.Leave += new EventHandler(this.FrmPosition_Leave);
+			this.Activated += new EventHandler(this.FrmPosition_Enter);
+			this.Deactivate += new EventHandler(this.FrmPosition_Leave);
 			((System.ComponentModel.ISupportInitialize)(this.flgdData)).EndInit();
 			this.frmOperation.ResumeLayout(false);
 			this.framMove.ResumeLayout(false);

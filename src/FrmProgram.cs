@@ -315,6 +315,8 @@ namespace SELNEFEN
       this.Load += new System.EventHandler(this.FrmProgram_Load);
       this.Enter += new System.EventHandler(this.FrmProgram_Enter);
       this.Leave += new System.EventHandler(this.FrmProgram_Leave);
+      this.Activated += new System.EventHandler(this.FrmProgram_Enter);
+      this.Deactivate += new System.EventHandler(this.FrmProgram_Leave);
       ((System.ComponentModel.ISupportInitialize)(this.flgdPrgErr)).EndInit();
       this.ctxPrgEditMenu.ResumeLayout(false);
       ((System.ComponentModel.ISupportInitialize)(this.numSrNo)).EndInit();

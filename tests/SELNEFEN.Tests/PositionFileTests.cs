@@ -399,7 +399,7 @@ namespace SELNEFEN.Tests
 		}
 
 		[Fact]
-		public void AboutHasItsCaptionsAndTheWindowMenuArrangesTheWindows()
+		public void AboutHasItsCaptionsAndTheWindowsArrangeAndSetTheMenus()
 		{
 			if (App.RunsInChild(this)) return;
 			App.Start();
@@ -413,9 +413,12 @@ namespace SELNEFEN.Tests
 			App.Click(about, "cmdOK");
 			App.Settle();
 
+			// the Position data and Program menus follow the active window
 			NewTable(3);
+			App.Until(() => App.Frm.mnuCheckPos.Enabled, "Position data > Check enabled");
 			App.Press("mnuNewPrg");
 			App.Wait<FrmProgram>();
+			App.Until(() => !App.Frm.mnuCheckPos.Enabled && ((ToolStripItem)App.Field(App.Frm, "mnuCheckPrg")).Enabled, "Program > Check enabled instead");
 			Func<Form[]> children = () => App.Frm.MdiChildren;
 			App.Press("mnuWindowTileVertical");
 			App.Until(() => children()[0].Top == children()[1].Top && children()[0].Left != children()[1].Left, "tiled side by side");

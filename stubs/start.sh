@@ -13,11 +13,6 @@ else
 	out=$root/src/bin/Release/net48
 fi
 
-# Mono's SerialPort on a pseudo-terminal needs this ioctl library
-lib=$out/libptyioctl.so
-src=$root/stubs/controller/ptyioctl.c
-[ -f "$lib" ] && [ "$lib" -nt "$src" ] || gcc -shared -fPIC -O2 -o "$lib" "$src" -ldl
-
 rm -f "$out/COM0"
 socat "pty,link=$out/COM0,raw,echo=0" EXEC:"python3 $root/stubs/controller/controller.py" &
 ctrl=$!
@@ -32,4 +27,4 @@ while [ ! -e "$out/COM0" ] && [ $n -lt 50 ]; do sleep 0.1; n=$((n + 1)); done
 cd "$out"
 x=
 [ -n "$DISPLAY" ] || x="xvfb-run -a"
-$x env MONO_IOMAP=all LD_PRELOAD="$lib" ./SELNEFEN
+$x env MONO_IOMAP=all LD_PRELOAD="$out/libptyioctl.so" ./SELNEFEN

@@ -24,7 +24,10 @@ while [ ! -e "$out/COM0" ] && [ $n -lt 50 ]; do sleep 0.1; n=$((n + 1)); done
 # the printer: CUPS with its PDF printer
 "$root/stubs/printer.sh"
 
+# Mono's open and save dialogs start in ~/Desktop and refuse every path when it is missing
+mkdir -p "$HOME/Desktop"
+
 cd "$out"
 x=
 [ -n "$DISPLAY" ] || x="xvfb-run -a"
-$x env MONO_IOMAP=all LD_PRELOAD="$out/libptyioctl.so" ./SELNEFEN
+$x env MONO_IOMAP=all MONO_HELP_VIEWER="$root/stubs/helpviewer.sh" LD_PRELOAD="$out/libptyioctl.so" ./SELNEFEN

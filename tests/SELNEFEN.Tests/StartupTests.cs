@@ -1,5 +1,11 @@
+using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SELNEFEN.Tests
@@ -60,7 +66,7 @@ namespace SELNEFEN.Tests
 				// the first copy has passed its single-instance check once it draws its splash window
 				for (int i = 0; i < 400 && !File.ReadAllText("/proc/" + first.Id + "/maps").Contains("libgdiplus"); i++)
 				{
-					System.Threading.Thread.Sleep(50);
+					Thread.Sleep(50);
 				}
 				Process second = Process.Start(info);
 				Assert.True(second.WaitForExit(20000), "the second copy kept running");
@@ -73,6 +79,29 @@ namespace SELNEFEN.Tests
 					first.Kill();
 				}
 			}
+		}
+
+		[Fact]
+		public void HelpContentsHandsTheBuiltHelpFileToTheViewer()
+		{
+			if (App.RunsInChild(this)) return;
+			// the viewer that Mono's Help.ShowHelp starts: a recorder of its argument
+			string strViewer = Path.Combine(App.Dir, "viewer.sh");
+			File.WriteAllText(strViewer, "#!/bin/sh\nprintf '%s' \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" \"$0.arg\"\n");
+			Process.Start("chmod", "+x " + strViewer).WaitForExit();
+			Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", strViewer);
+			// Help > Contents is shown in the Japanese UI only (the INI holds Language=0)
+			CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("ja-JP");
+			App.Start();
+			App.Press("mnuHelpContents");
+			for (int i = 0; i < 200 && !File.Exists(strViewer + ".arg"); i++)
+			{
+				Thread.Sleep(50);
+			}
+			Assert.False(App.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")), "a message box was shown");
+			string strHelp = File.ReadAllText(strViewer + ".arg").Replace('\\', '/');
+			Assert.Equal(Path.Combine(App.Dir, "xapdthlp.chm"), strHelp);
+			Assert.Equal("ITSF", Encoding.ASCII.GetString(File.ReadAllBytes(strHelp), 0, 4));
 		}
 	}
 }

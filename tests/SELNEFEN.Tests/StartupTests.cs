@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SELNEFEN.Tests
 {
-	/// <summary>Start-up, shutdown and the settings kept in SELNEFEN.ini.</summary>
+	/// <summary>Start-up, shutdown, the settings kept in SELNEFEN.ini, and the help file.</summary>
 	public class StartupTests
 	{
 		[Fact]

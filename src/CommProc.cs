@@ -295,6 +295,11 @@ namespace SELNEFEN {
 					// sets it again.
 					m_evEnableSend.Set();
 				}
+				else
+				{
+					bRet = false;
+					ErrNo = -2;
+				}
 			}
 			else
 			{
@@ -375,6 +380,11 @@ namespace SELNEFEN {
 						ErrNo = -2;
 					}
 					m_evEnableSend.Set();
+				}
+				else
+				{
+					bRet = false;
+					ErrNo = -2;
 				}
 			}
 			else

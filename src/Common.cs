@@ -143,6 +143,9 @@ namespace SELNEFEN
 				nDispMmUnit = Win32Api.GetPrivateProfileInt( "Display", "DispMmUnit", 0, strFile );
 				nPort = Win32Api.GetPrivateProfileInt( "Com", "PortNo", 0, strFile );
 				nPortOccupy = Win32Api.GetPrivateProfileInt( "Com", "PortOccupy", 0, strFile );
+				strFlg.EnsureCapacity( 256 );
+				strVari.EnsureCapacity( 256 );
+				strPosVari.EnsureCapacity( 256 );
 				Win32Api.GetPrivateProfileString(
 					"Monitor",
 					"Flg",
@@ -357,6 +360,8 @@ namespace SELNEFEN
 					"PPR" + ( nAxisIdx + 1 ).ToString(),
 					0,
 					strFile );
+				strDevSize.EnsureCapacity( 256 );
+				strDevSpeed.EnsureCapacity( 256 );
 				// サイズ
 				Win32Api.GetPrivateProfileString(
 					"Device",

@@ -261,10 +261,10 @@ namespace SELNEFEN
 		{
 			bool ret = false;
 			double v = 0;
-			// An empty or unparseable entry is read as 0, so it passes the 0-based Z checks below.
-			double.TryParse(p_strInput, out v);
+			// An empty or unparseable entry is rejected.
+			bool blnParsed = double.TryParse(p_strInput, out v);
 
-			if( p_nMin <= v && v <= p_nMax )
+			if( blnParsed && p_nMin <= v && v <= p_nMax )
 			{
 				ret = true;
 			}

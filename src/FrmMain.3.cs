@@ -502,6 +502,7 @@ namespace SELNEFEN
 							this.DispCommErrMsg();
 							Common.g_Comm.PortClose();
 						}
+						bIsSuccess = false;
 						break;
 					}
 					else
@@ -1058,8 +1059,8 @@ namespace SELNEFEN
 
 					//読み込み用コマンドを作る
 					Common.g_Comm.Timeout = Common.D_COMM_RTY_TIME_OUT;
-					// bIsSuccess is set after each parsed axis, so a failure on a later axis still
-					// leaves it true from an earlier one. With p_nAxisNum of 0 it stays false.
+					// bIsSuccess is set after each parsed axis and cleared again when a later axis
+					// fails. With p_nAxisNum of 0 it stays false.
 					for (int i=0;i<p_nAxisNum; ++i)
 					{
 						string strCommand = "0RD";
@@ -1104,6 +1105,7 @@ namespace SELNEFEN
 								this.DispCommErrMsg();
 								Common.g_Comm.PortClose();
 							}
+							bIsSuccess = false;
 							break;
 						}
 

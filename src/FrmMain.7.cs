@@ -183,7 +183,7 @@ namespace SELNEFEN
 									return bRtn;
 								}
 								// Comment Append
-								p_PosInfo.strComment[nIdx] = arrData[arrData.Length - 1];
+								p_PosInfo.strComment[nIdx] = string.Join(",", arrData, (Common.D_MAX_AXIS_NUM * 6) + 4, arrData.Length - ((Common.D_MAX_AXIS_NUM * 6) + 4));
 							} else {
 							}
 						}

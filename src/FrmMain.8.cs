@@ -150,9 +150,9 @@ namespace SELNEFEN
 
                 // Text that does not parse leaves dValue at 0, so it is stored as 0.
                 double.TryParse(p_strValue, out dValue);
-                // The cast truncates toward zero. For example, "1.5" gives 1500, and "0.0004"
-                // gives 0.
-                nRtn = (long)(dValue * 1000);
+                // The value is rounded to the nearest whole thousandth. For example, "1.5" gives
+                // 1500, and "0.0004" gives 0.
+                nRtn = (long)Math.Round(dValue * 1000);
                 // A value scaled above the numeric range would otherwise fall into the register
                 // code ranges, so it is reset to 0.
                 if (4190208 < nRtn)
@@ -842,7 +842,7 @@ namespace SELNEFEN
                                     }
                                     break;
                                 case "F":
-                                    if (p_strInput.Substring(0, 1) == "/")
+                                    if (p_strInput.IndexOf("/") == 0)
                                     {
                                         p_strInput = p_strInput.Substring(1);
                                     }
@@ -880,7 +880,7 @@ namespace SELNEFEN
                                     }
                                     break;
                                 case "I":
-                                    if (p_strInput.Substring(0, 1) == "/")
+                                    if (p_strInput.IndexOf("/") == 0)
                                     {
                                         p_strInput = p_strInput.Substring(1);
                                     }
@@ -901,7 +901,7 @@ namespace SELNEFEN
                                     }
                                     break;
                                 case "O":
-                                    if (p_strInput.Substring(0, 1) == "/")
+                                    if (p_strInput.IndexOf("/") == 0)
                                     {
                                         p_strInput = p_strInput.Substring(1);
                                     }
@@ -1136,10 +1136,10 @@ namespace SELNEFEN
                 //# フォームをオブジェクトに取り込む
                 FrmPrgExec pFrm = new FrmPrgExec(this);
                 //# プログラムステップ数読込み
-                if (!ReadPrgStepNum(pFrm.ProgramStep)) return;
+                if (!ReadPrgStepNum(pFrm.ProgramStep)) { EnableMonitorForms(forms); return; }
 
                 //# プログラム名データ読出し
-                if (!ReadPrgTitle(pFrm.ProgramTitle)) return;
+                if (!ReadPrgTitle(pFrm.ProgramTitle)) { EnableMonitorForms(forms); return; }
 
                 //# プログレスバー設定
                 ProgressSetting(Common.GetResourceStr(368), 0, pFrm.ProgramStep.Count);
@@ -1180,6 +1180,8 @@ namespace SELNEFEN
                                 btnCancel.Visible = false;
                                 //# プログレスバー非表示されるもとに戻す
                                 DispProgress(false);
+                                DispMenu(true);
+                                EnableMonitorForms(forms);
                                 return;
                             }
                         }
@@ -1193,6 +1195,8 @@ namespace SELNEFEN
                             btnCancel.Visible = false;
                             //# プログレスバー非表示されるもとに戻す
                             DispProgress(false);
+                            DispMenu(true);
+                            EnableMonitorForms(forms);
                             return;
                         }
                     }
@@ -1227,6 +1231,18 @@ namespace SELNEFEN
                 forms[nIdx].Enabled = true;
             }
 
+        }
+
+        /// <summary>
+        /// 待避したウィンドウを有効化します。
+        /// </summary>
+        /// <param name="p_forms">待避したウィンドウ</param>
+        private void EnableMonitorForms(System.Windows.Forms.Form[] p_forms)
+        {
+            for (int nIdx = 0; nIdx < p_forms.Length; nIdx++)
+            {
+                p_forms[nIdx].Enabled = true;
+            }
         }
         #endregion
 

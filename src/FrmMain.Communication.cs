@@ -340,7 +340,7 @@ namespace SELNEFEN
                         strTemp += strPad;
                         strTemp += strPad;
                         strTemp += 10.ToString("X2");
-                        strTemp += strPad;
+                        strTemp += p_Param.nEMGLogic.ToString("X2");
                         strTemp += p_Param.nPputWrite.ToString("X2");
                         strTemp += p_Param.nAlarmClear.ToString("X2");
                         strTemp += 1.ToString("X2");
@@ -1232,9 +1232,8 @@ namespace SELNEFEN
             int     nLoop;
             bool    bSend;
             
-            // Titles up to 16 characters pass this check, but PadRight(12) only pads shorter
-            // strings. A title of 13-16 characters therefore goes out longer than the 12
-            // characters that ReadPrgTitle reads back.
+            // Titles up to 16 characters pass this check. Only the first 12, padded with spaces,
+            // are sent: the 12 characters that ReadPrgTitle reads back.
             if (16 < p_strTitle.Length)
             {
                 //--- 文字数オーバー ------------------
@@ -1242,7 +1241,7 @@ namespace SELNEFEN
             }
 
             byte[] array;
-            array = Encoding.GetEncoding("ASCII").GetBytes(p_strTitle.PadRight(12));
+            array = Encoding.GetEncoding("ASCII").GetBytes(p_strTitle.PadRight(12).Substring(0, 12));
 
             foreach (byte b in array)
             {

@@ -81,12 +81,13 @@ namespace SELNEFEN
                 msgParam = msgParam + Common.GetResourceStr(671) + "\r\n";
                 msgParam = msgParam + Common.GetResourceStr(672);
 
-                // Choosing No clears only the local flag. The check box itself stays checked, so
-                // the special fields below stay disabled while the box reads as ticked.
+                // Choosing No clears the local flag and unticks the check box, so the special
+                // fields below stay disabled.
                 if (MessageBox.Show(msgParam, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                 {
                     //処理を中断した場合の処理
                     Ctrl_status = false;
+                    chkSpecialParam.Checked = false;
 
                 }
 

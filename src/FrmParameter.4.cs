@@ -481,12 +481,13 @@ namespace SELNEFEN
 			}
 
 			//データ書き込み用ストリームを取得
-			StreamWriter oStread = new StreamWriter(sFilePath, false, System.Text.Encoding.GetEncoding("Shift_jis"));
-			// The StreamWriter above opens with append set to false, so an existing file is
-			// already truncated here. An exception below leaves a partially written file, and the
-			// method returns false.
+			StreamWriter oStread = null;
+			// The StreamWriter below opens with append set to false, so an existing file is
+			// truncated as soon as it opens. An exception below leaves a partially written file,
+			// and the method returns false.
 			try
 			{
+				oStread = new StreamWriter(sFilePath, false, System.Text.Encoding.GetEncoding("Shift_jis"));
 				string strBuf1 = "";
 				string strBuf2 = "";
 				string strBuf3 = "";
@@ -711,7 +712,10 @@ namespace SELNEFEN
 			finally
 			{
 				// Close flushes the buffered text. Until then nothing is guaranteed to be on disk.
-				oStread.Close();
+				if (oStread != null)
+				{
+					oStread.Close();
+				}
 			}
 
 			return bFlag;

@@ -330,11 +330,22 @@ namespace SELNEFEN
         private void flgdData_StartEdit(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
 		{
 			// The parent's menus and toolbars stay disabled while a cell is being edited. They are
-			// turned back on only when ValidateEdit accepts the value, so a cancelled edit leaves
-			// them disabled.
+			// turned back on when the editor closes, whether the value was accepted or cancelled.
 			this.m_pParent.ctrlMainMenu.Enabled = false;
 			this.m_pParent.ctrlMainToolBar.Enabled = false;
 			this.m_pParent.ctrlSubToolBar.Enabled = false;
+		}
+
+        /// <summary>
+        /// PDTデータ編集モード終了時の処理を行います。
+        /// </summary>
+        /// <param name="sender">コントロール情報</param>
+        /// <param name="e">イベント引数</param>
+        private void flgdData_LeaveEdit(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
+		{
+			this.m_pParent.ctrlMainMenu.Enabled = true;
+			this.m_pParent.ctrlMainToolBar.Enabled = true;
+			this.m_pParent.ctrlSubToolBar.Enabled = true;
 		}
 
         /// <summary>

@@ -197,6 +197,7 @@ namespace SELNEFEN
 			this.flgdData.EnterCell += new EventHandler(this.flgdData_EnterCell);
 			this.flgdData.StartEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.flgdData_StartEdit);
 			this.flgdData.ValidateEdit += new C1.Win.C1FlexGrid.ValidateEditEventHandler(this.flgdData_ValidateEdit);
+			this.flgdData.LeaveEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.flgdData_LeaveEdit);
 			this.flgdData.KeyDownEdit += new C1.Win.C1FlexGrid.KeyEditEventHandler(this.flgdData_KeyDownEdit);
 			this.flgdData.KeyPressEdit += new C1.Win.C1FlexGrid.KeyPressEditEventHandler(this.flgdData_KeyPressEdit);
 			this.flgdData.CellChanged += new C1.Win.C1FlexGrid.RowColEventHandler(this.flgdData_CellChanged);

@@ -500,6 +500,10 @@ namespace SELNEFEN
                                 bEndFlg = true;
                             }
                         }
+                        else if (m_evMoveTestStop.WaitOne(0, false))
+                        {
+                            bEndFlg = true;
+                        }
                     }
                 } while (bEndFlg == false);
                 m_evMoveTestComp.Set();

@@ -3046,7 +3046,7 @@ namespace SELNEFEN	//V2.0.0.0
                     Common.FlgVariableData data = (Common.FlgVariableData)Common.g_arrVariList[i];
                     // Values are held in thousandths. 12345 is shown as 12.345, and 5000 is shown
                     // as 5, by integer division.
-                    if (data.nValue % 1000 > 0)
+                    if (data.nValue % 1000 != 0)
                     {
                         flgdVariable.SetData(D_DATA_ROW + i, 2, data.nValue / 1000d);
                     }
@@ -3061,7 +3061,7 @@ namespace SELNEFEN	//V2.0.0.0
                 {
                     Common.FlgVariableData data = (Common.FlgVariableData)Common.g_arrPosVariList[i];
                     // Same thousandths scaling as plain variables.
-                    if (data.nValue % 1000 > 0)
+                    if (data.nValue % 1000 != 0)
                     {
                         flgdPosVariable.SetData(D_DATA_ROW + i, 2, data.nValue / 1000d);
                     }

@@ -272,10 +272,10 @@ namespace SELNEFEN
                         }
                     }
                 }
-                // Here m_nInitIdx is used without a sign check, unlike the other branch; a
-                // negative value would move the cursor to the header row or above.
-                flgdProgNo.Row = D_DATA_ROW + m_nInitIdx;
-                lblPrgNo.Text = (m_nInitIdx + 1).ToString();
+                // A negative m_nInitIdx places the cursor on the first program row, so the cursor
+                // never lands on the header row and the label matches the highlighted row.
+                flgdProgNo.Row = D_DATA_ROW + Math.Max(0, m_nInitIdx);
+                lblPrgNo.Text = (Math.Max(0, m_nInitIdx) + 1).ToString();
             }
             else
             {

@@ -417,6 +417,7 @@ namespace SELNEFEN
                 Common.DispMessage(422);
               }
             }
+            e.Cancel = !bSaved;
           }
           else
           {
@@ -1127,7 +1128,7 @@ namespace SELNEFEN
         DataEdit = true;
         // The number is advanced so the next subroutine gets a new number. numSrNo stops at its
         // maximum of 999.
-        this.numSrNo.Value++;
+        if (this.numSrNo.Value < this.numSrNo.Maximum) { this.numSrNo.Value++; }
       }
       else
       {
@@ -1682,7 +1683,7 @@ namespace SELNEFEN
           Info.arrCmdList.Add(clsData);
           i++;
           // If no SRET follows an SR, the rest of the program is consumed into the block but no
-          // tab is created, so those rows are left out of both Main and the subroutine tabs.
+          // tab is created, so those rows are kept in Main.
           for (; i < p_Info.arrCmdList.Count; i++)
           {
             Common.CommandData clsSubData = (Common.CommandData)p_Info.arrCmdList[i];
@@ -1694,6 +1695,7 @@ namespace SELNEFEN
               break;
             }
           }
+          if (i >= p_Info.arrCmdList.Count) { m_ProgramInfo.arrCmdList.AddRange(Info.arrCmdList); }
         }
         else
         {

@@ -33,7 +33,7 @@ namespace SELNEFEN {
 			IntPtr hWndMain,
 			string lpszHelp,
 			int uCommand,
-			long dwData);
+			IntPtr dwData);
 
 		/// <summary>
 		/// ウィンドウの表示状態を設定します。

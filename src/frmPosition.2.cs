@@ -830,7 +830,9 @@ namespace SELNEFEN
                         if (readAxisCheckBox[0].Enabled && ((CheckBox)readAxisCheckBox[0]).Checked)
                         {
                             // 表示軸設定無視して書き込む
-                            Common.PositionData[] pd = (Common.PositionData[])PosIndoTemp.arrPosData[i];
+                            Common.PositionData[] pd = (Common.PositionData[])((Common.PositionData[])PosIndoTemp.arrPosData[i]).Clone();
+                            PosIndoTemp.arrPosData[i] = pd;
+                            pd[nPositionNo] = new Common.PositionData(pd[nPositionNo]);
                             pd[nPositionNo].nPulse = lPos[i];
                             // Stored as an absolute position, whatever way the point used before.
                             pd[nPositionNo].nWay = 1;   // 絶対値で書き込む

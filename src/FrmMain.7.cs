@@ -256,9 +256,10 @@ namespace SELNEFEN
 			// ----
 
 
-			StreamWriter srFile = new StreamWriter(p_strFileName, false, System.Text.Encoding.GetEncoding("shift_jis"));
+			StreamWriter srFile = null;
 			try
 			{
+				srFile = new StreamWriter(p_strFileName, false, System.Text.Encoding.GetEncoding("shift_jis"));
 				string	strWrite = "";
 				srFile.Write(@"""" + Common.D_KIND_NAME + @"""" + "\r\n");			// Kind
 				srFile.Write(@"""PRG MODE""" + "\r\n");							// PRG MODE
@@ -310,7 +311,9 @@ namespace SELNEFEN
 			}
 			finally
 			{
-				srFile.Close();
+				if (srFile != null) {
+					srFile.Close();
+				}
 			}
 			return bRtn;
 		}
@@ -472,9 +475,10 @@ namespace SELNEFEN
 		{
 			bool	bRtn			= false;
 
-			StreamWriter srFile = new StreamWriter(p_strFileName, false, System.Text.Encoding.GetEncoding("shift_jis"));
+			StreamWriter srFile = null;
 			try
 			{
+				srFile = new StreamWriter(p_strFileName, false, System.Text.Encoding.GetEncoding("shift_jis"));
 				string	strWrite = "";
 				srFile.Write(@"""" + Common.D_KIND_NAME + @"""" + "\r\n");			// Kind
 				srFile.Write(@"""Program""" + "\r\n");							// Program Data
@@ -499,7 +503,9 @@ namespace SELNEFEN
 			}
 			finally
 			{
-				srFile.Close();
+				if (srFile != null) {
+					srFile.Close();
+				}
 			}
 			return bRtn;
 		}

@@ -297,6 +297,7 @@ namespace SELNEFEN
             // m_bSetData stays true while the controls are filled and is reset only at the end.
             // Code reading it can tell filled values from user edits.
             m_bSetData = true;
+            m_nEMGLogic = p_Param.nEMGLogic;
 
             // Detail i fills the controls whose names end in i + 1. Each name must exist on the
             // form, or indexing [0] throws.
@@ -499,6 +500,7 @@ namespace SELNEFEN
             long.TryParse(txtAutoPrg.Text, out p_Param.nAutoPrg);
             // Stored 1-based, to match SetParamToCtrl.
             p_Param.nAxis = cmbAxis.SelectedIndex + 1;
+            p_Param.nEMGLogic = m_nEMGLogic;
             // Any state other than Off checked, including neither button checked, is saved as 1.
             if (rdoAlarmClearOff.Checked)
             {

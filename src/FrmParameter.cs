@@ -33,6 +33,11 @@ namespace SELNEFEN
         /// </summary>
         private int m_nAxisNum = 0;
         private bool m_bSetData = false;
+        /// <summary>
+        /// The EMG logic of the parameters last shown. The screen has no field for it, so it is
+        /// kept here and handed on with the screen's values.
+        /// </summary>
+        private long m_nEMGLogic = 0;
 
         private Common.PrintInfo m_PrintInfo = new Common.PrintInfo();
 

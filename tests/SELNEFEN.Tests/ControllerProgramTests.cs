@@ -159,6 +159,24 @@ namespace SELNEFEN.Tests
 
 			prm = OpenParameters();
 			Assert.Equal("123", App.Ui(() => Get<TextBox>(prm, "txtOffset1").Text));
+
+			// a file's EMG logic (SPECIAL row 6, not on the screen) is written as it is and read back
+			string strZeros = string.Concat(Enumerable.Repeat("0,0,0,0\r\n", 4));
+			string strEmg = App.WriteFile("emg.pmt", ParameterFileTests.D_PMT.Replace("15,15,15,15\r\n" + strZeros + "0,0,0,0", "15,15,15,15\r\n" + strZeros + "1,1,1,1"));
+			App.Ui(() => Get<RadioButton>(prm, "rdoFile").Checked = true);
+			App.Push(prm, "btnReadOpen");
+			App.ChooseFile(strEmg);
+			App.Until(() => Get<TextBox>(prm, "txtOffset1").Text == "100", "the file's values");
+			App.Ui(() => Get<RadioButton>(prm, "rdoController").Checked = true);
+			App.Begin(() => Get<Button>(prm, "btnWriteSave").PerformClick());
+			App.Expect(470, DialogResult.Yes);
+			App.Expect(685, DialogResult.No);
+			App.Close(prm, "btnClose");
+			prm = OpenParameters();
+			App.Ui(() => Get<RadioButton>(prm, "rdoFile").Checked = true);
+			App.Push(prm, "btnCollation");
+			App.ChooseFile(strEmg);
+			App.Expect(826);
 			App.Close(prm, "btnClose");
 		}
 

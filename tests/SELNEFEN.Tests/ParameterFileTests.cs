@@ -8,7 +8,7 @@ namespace SELNEFEN.Tests
 	public class ParameterFileTests
 	{
 		// 4 axes: 20L050, 20L100, 28L050, 28H050
-		private const string D_PMT = "\"XA-DT\",\"PRM\"\r\n5\r\n\"HOME\",6,4\r\n100,100,100,100\r\n50,50,50,50\r\n10,10,10,10\r\n10,10,10,10\r\n5,5,5,5\r\n1,1,1,1\r\n"
+		internal const string D_PMT = "\"XA-DT\",\"PRM\"\r\n5\r\n\"HOME\",6,4\r\n100,100,100,100\r\n50,50,50,50\r\n10,10,10,10\r\n10,10,10,10\r\n5,5,5,5\r\n1,1,1,1\r\n"
 			+ "\"AXIS\",7,4\r\n20000,40000,10000,5000\r\n2,2,4,8\r\n800,800,800,800\r\n20,20,20,20\r\n0,0,0,0\r\n0,0,0,0\r\n\" 20L050\",\" 20L100\",\" 28L050\",\" 28H050\"\r\n"
 			+ "\"PG\",2,4\r\n0,0,0,0\r\n100,100,100,100\r\n\"ETC\",9,4\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n10,10,10,10\r\n10,10,10,10\r\n"
 			+ "\"SPECIAL\",10,4\r\n0,0,0,0\r\n15,15,15,15\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n0,0,0,0\r\n";
@@ -104,7 +104,7 @@ namespace SELNEFEN.Tests
 			string strWarn = Common.GetResourceStr(671) + "\r\n" + Common.GetResourceStr(672);
 			App.Begin(() => chk.Checked = true);
 			Assert.Equal(strWarn, App.Answer(DialogResult.No));
-			Assert.False(App.Ui(() => ((Control)App.Field(frm, "txtAutoPrg")).Enabled));
+			Assert.False(App.Ui(() => ((Control)App.Field(frm, "txtAutoPrg")).Enabled || chk.Checked));
 			App.Ui(() => chk.Checked = false);
 			App.Begin(() => chk.Checked = true);
 			Assert.Equal(strWarn, App.Answer(DialogResult.Yes));

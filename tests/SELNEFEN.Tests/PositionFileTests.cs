@@ -240,6 +240,7 @@ namespace SELNEFEN.Tests
 			// out of range for axis 2 (max 40000 pulses): refused, the status bar shows the range
 			Assert.False(App.Edit(grid, 3, 2, "40001"));
 			Assert.Equal("N", App.Ui(() => grid[3, 2]));
+			Assert.True(App.Ui(() => App.Frm.ctrlMainMenu.Enabled));
 			Assert.Equal(Common.GetResourceStr(50) + "0" + Common.GetResourceStr(51) + "40000" + Common.GetResourceStr(53), App.Ui(() => ((ToolStripItem)App.Field(App.Frm, "lblStatus")).Text));
 			Assert.True(App.Edit(grid, 3, 2, "n"));
 			Assert.Equal("N", App.Ui(() => grid[3, 2]));
@@ -359,6 +360,15 @@ namespace SELNEFEN.Tests
 			App.Settle();
 			Assert.Empty(App.Ui(() => App.Frm.MdiChildren));
 			Assert.Equal(Xad(D_INI_MODELS, "2,5,1,1,1,1,1,1,x", "1,20000,1,1,1,1,1,1,"), File.ReadAllText(strFile));
+			// a comment with commas opens again whole
+			App.Drop(strFile);
+			App.Edit(Grid(), 2, 5, "x, y");
+			App.Press("mnuFileSave");
+			App.Until(() => File.ReadAllText(strFile).Contains("\"x, y\""), "the file saved");
+			App.Press("mnuClose");
+			App.Settle();
+			App.Drop(strFile);
+			Assert.Equal("x, y", App.Ui(() => Grid()[2, 5]));
 		}
 
 		[Fact]

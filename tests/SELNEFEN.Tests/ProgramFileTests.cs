@@ -30,6 +30,13 @@ namespace SELNEFEN.Tests
 
 			App.Press("tb10_DataCheck");
 			App.Expect(133);
+			// Close, Yes, then Cancel in the file dialog: the window stays with its edits
+			App.Press("mnuClose");
+			App.Expect(394, DialogResult.Yes);
+			Form dlg = App.Wait<Form>(f => f.GetType().Name == "DialogForm");
+			App.Ui(() => dlg.DialogResult = DialogResult.Cancel);
+			App.Settle();
+			Assert.False(App.Ui(() => frm.IsDisposed));
 			App.Press("mnuFileSave");
 			string strPath = Path.Combine(App.Dir, "new.prg");
 			App.ChooseFile(strPath);
@@ -125,7 +132,18 @@ namespace SELNEFEN.Tests
 			App.Until(() => tabs.TabCount == 2, "the tab to close");
 			App.Ui(() => ((CheckBox)App.Field(frm, "chkSrDivide")).Checked = false);
 			Assert.Equal("MOVE 1,CALL 1,END,SR 2,,SRET", App.Ui(() => Cells(frm.flgdProg)));
+
+			// the last number, 999, is added and kept
+			App.Ui(() => ((CheckBox)App.Field(frm, "chkSrDivide")).Checked = true);
+			App.Ui(() => ((NumericUpDown)App.Field(frm, "numSrNo")).Value = 999);
+			App.Click(frm, "btnAdd");
+			Assert.Equal("SR 999,,SRET|999", App.Ui(() => Cells(frm.GetTabGrid(tabs.TabPages[2])) + "|" + ((NumericUpDown)App.Field(frm, "numSrNo")).Value));
 			CloseWithoutSaving(frm);
+
+			// an SR without its SRET stays in Main
+			frm = Open("\"MOVE\",\"1\",\"\",\"\",\"\",\"\"\r\n\"SR\",\"3\",\"\",\"\",\"\",\"\"\r\n\"TIM\",\"1\",\"\",\"\",\"\",\"\"\r\n", 3);
+			App.Ui(() => ((CheckBox)App.Field(frm, "chkSrDivide")).Checked = true);
+			Assert.Equal("MOVE 1,SR 3,TIM 1", App.Ui(() => Cells(frm.flgdProg)));
 		}
 
 		[Fact]

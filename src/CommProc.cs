@@ -169,7 +169,7 @@ namespace SELNEFEN {
 		//             StopBits p_StopBits     ストップビット
 		//  復帰値    ： なし
 		//********************************************************************
-		public void Init(string p_strPort,int p_nBaudRate,Parity p_Parity,int p_nDataBits,StopBits p_StopBits, string p_strTerminal,int p_nReciveTimeout,int p_nReadBuffSize)
+		public void Init(string p_strPort,int p_nBaudRate,Parity p_Parity,int p_nDataBits,StopBits p_StopBits, string p_strTerminal,int p_nReceiveTimeout,int p_nReadBuffSize)
 		{
 			Debug.WriteLine("Init()");
 			// SerialPort refuses a ReadBufferSize change while open, so the port is closed before
@@ -183,9 +183,9 @@ namespace SELNEFEN {
 			// ReadLine stops at this terminator and strips it. The send methods then append "\r\n"
 			// themselves, so the expected reply length counts those two characters.
 			m_Comm.NewLine		= p_strTerminal;
-			m_Comm.ReadTimeout	= p_nReciveTimeout;		//読込：Timeout(ms)
+			m_Comm.ReadTimeout	= p_nReceiveTimeout;		//読込：Timeout(ms)
 			m_Comm.ReadBufferSize = p_nReadBuffSize;
-			m_Comm.DataReceived += new SerialDataReceivedEventHandler(DataRecive);
+			m_Comm.DataReceived += new SerialDataReceivedEventHandler(DataReceive);
 		}
 		//********************************************************************
 		//  機能　　　：　ポートのオープン
@@ -226,23 +226,23 @@ namespace SELNEFEN {
 		//********************************************************************
 		//  機能　　　：　送受信
 		//  引数　　　： string	p_strSend       送信データ格納変数
-		//             int	    p_nReciveNum    受信データ最大長
-		//             out string p_strRecive     受信データ格納変数
+		//             int	    p_nReceiveNum    受信データ最大長
+		//             out string p_strReceive     受信データ格納変数
 		//  復帰値    ： bool
 		//  機能説明  ： データの送信を行い、受信を行う
 		//********************************************************************
-		public bool StartSend(string p_strSend,int p_nReciveNum,out string p_strRecive)
+		public bool StartSend(string p_strSend,int p_nReceiveNum,out string p_strReceive)
 		{
 			bool bRet = true;
 
-			p_strRecive = "";
+			p_strReceive = "";
 			//シリアル通信が有効であれば
 			if(m_Comm.IsOpen)
 			{
 				//送信データが可であれば
 				if(m_evEnableSend.WaitOne(REPLY_WAIT_TIMEOUT,false))
 				{
-					// Reset holds off DataRecive and other senders while the reply is read, so the
+					// Reset holds off DataReceive and other senders while the reply is read, so the
 					// reply bytes stay in the buffer for ReadLine.
 					m_evEnableSend.Reset();
 					// ErrNo is cleared for each exchange, so it reflects only the latest call.
@@ -252,21 +252,21 @@ namespace SELNEFEN {
 						m_Comm.Write(p_strSend);
 						// Blocks until the terminator arrives or ReadTimeout passes. A timeout
 						// throws and ends as ErrNo -2.
-						p_strRecive = m_Comm.ReadLine() + "\r\n";		//受信バッファが空の場合に待つ
+						p_strReceive = m_Comm.ReadLine() + "\r\n";		//受信バッファが空の場合に待つ
 						
 						System.Threading.Thread.Sleep(1);
 						//受信には\r\nが必要なので足して受信結果を確認
-						if(p_strRecive.IndexOf("0%%000") == -1)
+						if(p_strReceive.IndexOf("0%%000") == -1)
 						{
-							if(p_strRecive.IndexOf("0%%") > -1)
+							if(p_strReceive.IndexOf("0%%") > -1)
 							{
 								// Any other "0%%" marks a device error. The text from its last
 								// occurrence is returned with ErrNo -3.
-								p_strRecive = p_strRecive.Substring(p_strRecive.LastIndexOf("0%%"));
+								p_strReceive = p_strReceive.Substring(p_strReceive.LastIndexOf("0%%"));
 								bRet = false;
 								ErrNo = -3;
 							}
-							else if(p_strRecive.Substring(0,3).CompareTo(p_strSend.Substring(0,3)) != 0)
+							else if(p_strReceive.Substring(0,3).CompareTo(p_strSend.Substring(0,3)) != 0)
 							{
 								// Reached when the first three characters of the reply differ from
 								// those of the command. A command shorter than three characters,
@@ -274,15 +274,15 @@ namespace SELNEFEN {
 								// instead and ends as ErrNo -2.
 								bRet = false;
 								ErrNo = -3;
-								p_strRecive = "0%%011";
+								p_strReceive = "0%%011";
 							}
-							else if(p_strRecive.Length != p_nReciveNum)
+							else if(p_strReceive.Length != p_nReceiveNum)
 							{
 								// The expected length includes the appended "\r\n", so an
 								// 8-character reply gives 10.
 								bRet = false;
 								ErrNo = -3;
-								p_strRecive = "0%%011";
+								p_strReceive = "0%%011";
 							}
 						}
 					}
@@ -312,17 +312,17 @@ namespace SELNEFEN {
 		//********************************************************************
 		//  機能　　　：　送受信
 		//  引数　　　： string	p_strSend       送信データ格納変数
-		//             int	    p_nReciveNum    受信データ最大長
-		//             out string p_strRecive     受信データ格納変数
+		//             int	    p_nReceiveNum    受信データ最大長
+		//             out string p_strReceive     受信データ格納変数
 		//  復帰値    ： bool
 		//  機能説明  ： データの送信を行い、受信を行う
 		//             DoEventsを使用
 		//********************************************************************
-		public bool StartSendAndDoEvent(string p_strSend, int p_nReciveNum, out string p_strRecive)
+		public bool StartSendAndDoEvent(string p_strSend, int p_nReceiveNum, out string p_strReceive)
 		{
 			bool bRet = true;
 
-			p_strRecive = "";
+			p_strReceive = "";
 			//シリアル通信が有効であれば
 			if(m_Comm.IsOpen)
 			{
@@ -336,10 +336,10 @@ namespace SELNEFEN {
 						m_Comm.Write(p_strSend);
 						Stopwatch sw = new Stopwatch();
 						sw.Start();
-						// Waits until p_nReciveNum - 2 bytes are buffered, for example 8 when 10
+						// Waits until p_nReceiveNum - 2 bytes are buffered, for example 8 when 10
 						// are expected. DoEvents keeps the UI responsive, and Sleep(1) keeps the
 						// loop from spinning.
-						while (m_Comm.BytesToRead < (p_nReciveNum - 2) && (sw.Elapsed.TotalMilliseconds < m_Comm.ReadTimeout))
+						while (m_Comm.BytesToRead < (p_nReceiveNum - 2) && (sw.Elapsed.TotalMilliseconds < m_Comm.ReadTimeout))
 						{
 							Application.DoEvents();
 							System.Threading.Thread.Sleep(1);
@@ -348,29 +348,29 @@ namespace SELNEFEN {
 						// expected length the length check below reports ErrNo -3.
 						if (sw.Elapsed.TotalMilliseconds < m_Comm.ReadTimeout)
 						{
-							p_strRecive = m_Comm.ReadLine() + "\r\n";		//受信バッファが空の場合に待つ
+							p_strReceive = m_Comm.ReadLine() + "\r\n";		//受信バッファが空の場合に待つ
 						}
 						System.Threading.Thread.Sleep(1);
 						//受信には\r\nが必要なので足して受信結果を確認
-						if(p_strRecive.IndexOf("0%%000") == -1)
+						if(p_strReceive.IndexOf("0%%000") == -1)
 						{
-							if(p_strRecive.IndexOf("0%%") > -1)
+							if(p_strReceive.IndexOf("0%%") > -1)
 							{
-								p_strRecive = p_strRecive.Substring(p_strRecive.LastIndexOf("0%%"));
+								p_strReceive = p_strReceive.Substring(p_strReceive.LastIndexOf("0%%"));
 								bRet = false;
 								ErrNo = -3;
 							}
-							else if (p_strRecive.Length != p_nReciveNum)
+							else if (p_strReceive.Length != p_nReceiveNum)
 							{
 								bRet = false;
 								ErrNo = -3;
-								p_strRecive = "0%%000";
+								p_strReceive = "0%%000";
 							}
-							else if(p_strRecive.Substring(0,3).CompareTo(p_strSend.Substring(0,3)) != 0)
+							else if(p_strReceive.Substring(0,3).CompareTo(p_strSend.Substring(0,3)) != 0)
 							{
 								bRet = false;
 								ErrNo = -3;
-								p_strRecive = "0%%000";
+								p_strReceive = "0%%000";
 							}
 						}
 					}
@@ -401,7 +401,7 @@ namespace SELNEFEN {
 		//  復帰値    ： なし
 		//  機能説明  ： データを受信するたびに、受信用の別スレッドから呼ばれる
 		//********************************************************************
-		private void DataRecive(object sender, SerialDataReceivedEventArgs e)
+		private void DataReceive(object sender, SerialDataReceivedEventArgs e)
 		{
 			// The zero-timeout wait only tests the event. While an exchange holds it, incoming
 			// bytes are left for that exchange's read.

@@ -744,7 +744,7 @@ namespace SELNEFEN
 		/// <summary>
 		/// ページ非表示管理情報
 		/// </summary>
-		public class TmpTagPage
+		public class TmpTabPage
 		{
 			public int nIndex = 0;
 			public TabPage Page;

@@ -13,7 +13,7 @@ namespace SELNEFEN
         // Function    : Sequence Data 読込み
         // Arguments   : p_nEnableAxisNum - 有効軸数  p_Param - シーケンスデータ
         //------------------------------------
-        public bool ReadParamater(int p_nEnableAxisNum, Common.Parameter p_Param)
+        public bool ReadParameter(int p_nEnableAxisNum, Common.Parameter p_Param)
         {
             bool    bResult = false;
             int     nLoop;
@@ -281,13 +281,13 @@ namespace SELNEFEN
         // Function    : Sequence Data 書込み
         // Arguments   : p_nEnableAxisNum - 有効軸数     p_Param - シーケンスデータ   p_SysParam - システムレジスタ
         //------------------------------------
-        public bool WriteParamater(int p_nEnableAxisNum, Common.Parameter p_Param, Common.SystemParameter p_SysParam)
+        public bool WriteParameter(int p_nEnableAxisNum, Common.Parameter p_Param, Common.SystemParameter p_SysParam)
         {
             bool    bResult = false;
             int     nLoop;
             int     nLoop2;
             // Command count is two shared frames plus three per enabled axis, so 2 axes give 8
-            // frames (indexes 0..7). Unlike ReadParamater, the loop limit here is exclusive.
+            // frames (indexes 0..7). Unlike ReadParameter, the loop limit here is exclusive.
             int     nCmdIdx = (p_nEnableAxisNum * 3) + 2;
             string  strTemp;
             string  strPad;
@@ -329,7 +329,7 @@ namespace SELNEFEN
                         for (nLoop2 = 0; nLoop2 < p_Param.nAxis; nLoop2++)
                         {
                             // The enable mask sets the low nAxis bits, so nAxis 3 gives 0x07,
-                            // which matches the bit test in ReadParamater.
+                            // which matches the bit test in ReadParameter.
                             nDigit |= (1 << nLoop2);
                         }
 
@@ -485,7 +485,7 @@ namespace SELNEFEN
                                 // Characters 1-2 of the size string are sent as a decimal number
                                 // in hex form. The second byte is 'E' for E sizes and otherwise
                                 // the first character of the speed. This is the reverse of the
-                                // parse in ReadParamater.
+                                // parse in ReadParameter.
                                 strTemp += Convert.ToInt32(dSize.strSize.Substring(1, 2)).ToString("X2");
                                 strTemp += Convert.ToInt32('E').ToString("X2");
                             }

@@ -210,11 +210,11 @@ namespace SELNEFEN
 						if (bIsAlreadyExist == true)   // 位置データ画面が開いている場合
 						{
 							bool bIsError = true;
-							int nControlAxysNum = 1;
-							ArrayList arrAxysDate = new ArrayList();
+							int nControlAxisNum = 1;
+							ArrayList arrAxisData = new ArrayList();
 							// The controller's axis data is adopted only if an open position form
 							// exists and the user chooses to read from the controller.
-							if (this.ComparePcWithCtrl(out bIsError, arrAxysDate, out nControlAxysNum))	 // コントローラとの情報が同じかチェック
+							if (this.ComparePcWithCtrl(out bIsError, arrAxisData, out nControlAxisNum))	 // コントローラとの情報が同じかチェック
 							{
 								if (bIsError == false)   // 違うコントローラ情報の場合
 								{
@@ -224,8 +224,8 @@ namespace SELNEFEN
 									{
 										if (deviceDlg.rdoReadControl.Checked)		// 「コントローラから読み込む」を選択した場合
 										{
-											Common.g_AxisDataList = (ArrayList)arrAxysDate.Clone();
-											Common.g_SystemInfo.nAxisNum = nControlAxysNum;
+											Common.g_AxisDataList = (ArrayList)arrAxisData.Clone();
+											Common.g_SystemInfo.nAxisNum = nControlAxisNum;
 											frmPosition.UpdateDevice();
 											frmPosition.UpdatePosData();
 										}

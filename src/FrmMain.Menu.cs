@@ -849,7 +849,7 @@ namespace SELNEFEN
                 Common.Parameter tmpParam = new Common.Parameter();
                 FrmParameter paramDlg = new FrmParameter(this);
 
-                if (ReadParamater(nAxisNum, ctParam))
+                if (ReadParameter(nAxisNum, ctParam))
                 {
                     ArrayList arrInfo = new ArrayList();
                     // One empty device entry per possible axis, D_MAX_AXIS_NUM in all, for
@@ -898,15 +898,15 @@ namespace SELNEFEN
                                         Common.Parameter getParam = (Common.Parameter)arrParam[j];
                                         if (getParam.arrDetail.Count > 0)
                                         {
-                                            Common.DetailParam tmpDetailParm = new Common.DetailParam();
-                                            tmpDetailParm.Copy((Common.DetailParam)getParam.arrDetail[0]);
+                                            Common.DetailParam tmpDetailParam = new Common.DetailParam();
+                                            tmpDetailParam.Copy((Common.DetailParam)getParam.arrDetail[0]);
 
                                             // An axis matches a parameter file only when size,
                                             // speed and stroke are all equal; the first match
                                             // wins.
-                                            if (tmpDetailParm.nActuatorSize == tmpDevice.nDevSize &&
-                                                tmpDetailParm.nActuatorSpeed == tmpDevice.nDevSpeed &&
-                                                tmpDetailParm.nActuatorStroke == tmpDevice.nDevStroke)
+                                            if (tmpDetailParam.nActuatorSize == tmpDevice.nDevSize &&
+                                                tmpDetailParam.nActuatorSpeed == tmpDevice.nDevSpeed &&
+                                                tmpDetailParam.nActuatorStroke == tmpDevice.nDevStroke)
                                             {
 
                                                 // A device fitted with PG also switches the PG
@@ -914,10 +914,10 @@ namespace SELNEFEN
                                                 // default file stays as it was.
                                                 if (tmpDevice.nWithPG == 1)
                                                 {
-                                                    tmpDetailParm.nPgFunc = 1;
+                                                    tmpDetailParam.nPgFunc = 1;
                                                 }
 
-                                                tmpParam.arrDetail.Add(tmpDetailParm);
+                                                tmpParam.arrDetail.Add(tmpDetailParam);
                                                 tmpParam.nAxis = tmpParam.nAxis + 1;
                                                 find = true;
                                                 break;
@@ -988,7 +988,7 @@ namespace SELNEFEN
                                             {
                                                 return;
                                             }
-                                            if (!WriteParamater(tmpParam.arrDetail.Count, tmpParam, Common.g_SystemParam))
+                                            if (!WriteParameter(tmpParam.arrDetail.Count, tmpParam, Common.g_SystemParam))
                                             {
                                                 return;
                                             }

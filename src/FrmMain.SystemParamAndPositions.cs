@@ -80,7 +80,7 @@ namespace SELNEFEN
 		/// <summary>
 		/// システムパラメータの読み込み
 		/// </summary>
-		public bool ReadSystemParamater( Common.SystemParameter p_Param )
+		public bool ReadSystemParameter( Common.SystemParameter p_Param )
 		{
 			// 戻り値
 			bool boRetc = false;
@@ -220,7 +220,7 @@ namespace SELNEFEN
 		/// <summary>
 		/// システムパラメータの書き込み
 		/// </summary>
-		public bool WriteSystemParamater( Common.SystemParameter p_Param )
+		public bool WriteSystemParameter( Common.SystemParameter p_Param )
 		{
 			// 戻り値
 			bool boRetc = false;
@@ -260,7 +260,7 @@ namespace SELNEFEN
 					switch( i ){// Frm毎にパラメータを
 						case Common.D_FRM_RK_FRM0:
 							for( int j = 0; j < 8; j++ ){
-								// The field widths must mirror ReadSystemParamater: X4 for frames
+								// The field widths must mirror ReadSystemParameter: X4 for frames
 								// 0, 1, 4, 5 and 6, and X2 for frames 2 and 3. A value too large
 								// for the width produces more digits and shifts every later field
 								// in the frame.
@@ -552,7 +552,7 @@ namespace SELNEFEN
 		/// </summary>
 		public bool WritePosToCtrl( FrmPosition p_frmPosition, Common.PositionInfo p_PosInfo, int p_nStartIdx, int p_nWritePosNum )
 		{
-			bool boReslt = false;
+			bool boResult = false;
 			ArrayList arrRslt = new ArrayList();
 			if( p_frmPosition.IsPositionInput() ){
 				ArrayList arrCollationRst = new ArrayList();
@@ -569,7 +569,7 @@ namespace SELNEFEN
 							// JOGをDisableにする
 							if( !ChangeMode( Common.JogMode.Disable,
 									Common.IoMode.Check, Common.g_SystemInfo.nAxisNum ) ){
-								return( boReslt );
+								return( boResult );
 							}
 
 							if( WritePosData( p_nStartIdx, p_nWritePosNum, p_PosInfo,
@@ -582,28 +582,28 @@ namespace SELNEFEN
 								bool boRet = WriteEEPROM( p_nStartIdx, p_nWritePosNum );
 								DispProgress( false );
 								if( boRet ){
-									boReslt = true;
+									boResult = true;
 								}
 								else{
-									return( boReslt );
+									return( boResult );
 								}
 							}
 							else{
-								return( boReslt );
+								return( boResult );
 							}
 							// JOGをDisableにする
 							if( !ChangeMode( Common.JogMode.Disable,
 									Common.IoMode.Normal, Common.g_SystemInfo.nAxisNum ) ){
-								return( boReslt );
+								return( boResult );
 							}
 						}
 						else{
 							Common.DispMessage( 424 );
-							return( boReslt );
+							return( boResult );
 						}
 					}
 					else{
-						return( boReslt );
+						return( boResult );
 					}
 				}else{
 					FrmCollationRst frmCollationRst = new FrmCollationRst();
@@ -619,7 +619,7 @@ namespace SELNEFEN
 				MessageBox.Show( strMsg, Application.ProductName );
 			}
 
-			return( boReslt );
+			return( boResult );
 		}
 
 		/// <summary>
@@ -627,14 +627,14 @@ namespace SELNEFEN
 		/// </summary>
 		public bool WritePosToCtrl( FrmPosition p_frmPosition )
 		{
-			bool boReslt = false;
+			bool boResult = false;
 
 			// PC Version Check
 			bool boIsVersion = true;
 			int nPortNo;
 			ArrayList arrReadDevice = new ArrayList();
 			if( !ComparePcWithCtrl( out boIsVersion, arrReadDevice, out nPortNo ) ){
-				return( boReslt );
+				return( boResult );
 			}else{
 				// When the PC and controller data differ, the user may choose to adopt the
 				// controller's device list and axis count before the write range is chosen.
@@ -680,7 +680,7 @@ namespace SELNEFEN
 						frmCollationRst.ArrRslt = arrCollationRst;
 						frmCollationRst.CollationFlg = false;
 						frmCollationRst.ShowDialog();
-						return( boReslt );
+						return( boResult );
 					}
 
 					bool boAxisMoveFlg = false;
@@ -689,7 +689,7 @@ namespace SELNEFEN
 							// JOGをDisableにする
 							if( !ChangeMode( Common.JogMode.Disable,
 									Common.IoMode.Check, Common.g_SystemInfo.nAxisNum ) ){
-								return( boReslt );
+								return( boResult );
 							}
 
 							if( WritePosData( nStart, nWriteCount, Common.g_PosInfo,
@@ -706,27 +706,27 @@ namespace SELNEFEN
 									p_frmPosition.ConnectCtrl = true;
 									p_frmPosition.DataEdit = false;
 
-									boReslt = true;
+									boResult = true;
 								}
 								else{
-									return( boReslt );
+									return( boResult );
 								}
 							}else{
-								return( boReslt );
+								return( boResult );
 							}
 
 							// JOGをDisableにする
 							if( !ChangeMode( Common.JogMode.Disable,
 									Common.IoMode.Normal, Common.g_SystemInfo.nAxisNum ) ){
-								return( boReslt );
+								return( boResult );
 							}
 						}
 						else{
 							Common.DispMessage( 424 );
-							return( boReslt );
+							return( boResult );
 						}
 					}else{
-						return( boReslt );
+						return( boResult );
 					}
 				}
 			}
@@ -736,7 +736,7 @@ namespace SELNEFEN
 				MessageBox.Show( strMsg, Application.ProductName );
 			}
 
-			return( boReslt );
+			return( boResult );
 		}
 
 
@@ -747,7 +747,7 @@ namespace SELNEFEN
 		public bool CheckPos( int p_nStartIdx, int p_nPosNum, Common.PositionInfo p_PosInfo,
 				int p_nEnableAxisNum, ArrayList p_arrRslt )
 		{
-			bool boReslt = true;
+			bool boResult = true;
 
 			p_arrRslt.Clear();
 
@@ -769,7 +769,7 @@ namespace SELNEFEN
 							|| ( arrPosData[i].nWay < 0 ) || ( 4 <= arrPosData[i].nWay ) ){
 						p_PosError.arrRslt.Add( false );
 						boErrFlg = true;
-						boReslt = false;
+						boResult = false;
 					}else{
 						p_PosError.arrRslt.Add( true );
 					}
@@ -782,7 +782,7 @@ namespace SELNEFEN
 				}
 			}
 
-			return( boReslt );
+			return( boResult );
 		}
 
 		/// <summary>
@@ -792,7 +792,7 @@ namespace SELNEFEN
 			Common.PositionInfo p_PosInfoSrc, Common.PositionInfo p_PosInfoDes,
 				int p_nEnableAxisNum, ArrayList p_arrRslt )
 		{
-			bool boReslt = true;
+			bool boResult = true;
 
 			p_arrRslt.Clear();
 
@@ -812,7 +812,7 @@ namespace SELNEFEN
 							|| ( arrPosDataSrc[i].nPulse != arrPosDataDes[i].nPulse ) ){
 						p_PosError.arrRslt.Add( false );
 						boErrFlg = true;
-						boReslt = false;
+						boResult = false;
 					}else{
 						p_PosError.arrRslt.Add( true );
 					}
@@ -823,7 +823,7 @@ namespace SELNEFEN
 				}
 			}
 
-			return( boReslt );
+			return( boResult );
 		}
 
 		/// <summary>
@@ -981,7 +981,7 @@ namespace SELNEFEN
 		/// </summary>
 		public bool OpenPosData( out string p_strReadFile, out int p_nStartIdx, out int p_nPositionNum )
 		{
-			bool boReslt = false;
+			bool boResult = false;
 			string strReadFile = "";
 
 			p_strReadFile = "";
@@ -998,15 +998,15 @@ namespace SELNEFEN
 			if( dlgOpenFile.ShowDialog() == DialogResult.OK ){
 				strReadFile = dlgOpenFile.FileName;
 			} else {
-				return( boReslt );
+				return( boResult );
 			}
 
 			// On cancel the out values stay empty or 0 and the method returns false.
-			boReslt = OpenPosData( strReadFile, out p_nStartIdx, out p_nPositionNum,
+			boResult = OpenPosData( strReadFile, out p_nStartIdx, out p_nPositionNum,
 					Common.g_PosInfo );
 			p_strReadFile = strReadFile;
 
-			return( boReslt );
+			return( boResult );
 		}
 
 	}

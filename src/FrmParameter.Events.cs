@@ -487,7 +487,7 @@ namespace SELNEFEN
 
                     // Parameters are read for the controller's axis count. The screen is filled
                     // only when at least one axis detail arrives.
-                    if (m_pParent.ReadParamater(m_nAxisNum, vReadParam))
+                    if (m_pParent.ReadParameter(m_nAxisNum, vReadParam))
                     {
                         if (vReadParam.arrDetail.Count > 0)
                         {
@@ -500,14 +500,14 @@ namespace SELNEFEN
             else
             {
                 //ファイルから読込む時の処理
-                if (ReadParamFile(m_Paramater))
+                if (ReadParamFile(m_Parameter))
                 {
                     // SetParamToCtrl runs while the axis count is zero. The real count is taken
                     // from the file's nAxis only afterwards and then applied to the field
                     // enabling.
                     m_nAxisNum = 0;
-                    SetParamToCtrl(m_Paramater);
-                    m_nAxisNum = (int)(m_Paramater.nAxis);
+                    SetParamToCtrl(m_Parameter);
+                    m_nAxisNum = (int)(m_Parameter.nAxis);
                     ChangeEnableAxis(m_nAxisNum);
                 }
             }
@@ -707,7 +707,7 @@ namespace SELNEFEN
 
                                     }
 
-                                    if (!m_pParent.WriteParamater(m_nAxisNum, m_WriteParamWork, Common.g_SystemParam))
+                                    if (!m_pParent.WriteParameter(m_nAxisNum, m_WriteParamWork, Common.g_SystemParam))
                                     {
                                         //書込失敗の場合
                                         return;
@@ -847,7 +847,7 @@ namespace SELNEFEN
                             //設定軸数取得成功
                             Common.Parameter vEnaParam = new Common.Parameter();
 
-                            if (m_pParent.ReadParamater(nEnaAxisNum, vEnaParam))
+                            if (m_pParent.ReadParameter(nEnaAxisNum, vEnaParam))
                             {
                                 //パラメータ取得成功
 

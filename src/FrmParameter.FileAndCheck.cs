@@ -37,11 +37,11 @@ namespace SELNEFEN
 			// ファイルの存在確認
 			if (File.Exists(p_strFileName))
 			{
-				StreamReader oStread;
+				StreamReader oStream;
 
 				// The file is read as Shift_JIS to match SaveParamData, which writes it with the
 				// same encoding.
-				oStread = new StreamReader(p_strFileName, System.Text.Encoding.GetEncoding("shift_jis"));
+				oStream = new StreamReader(p_strFileName, System.Text.Encoding.GetEncoding("shift_jis"));
 
 				// The layout is positional: each ReadLine consumes exactly one row in the order
 				// SaveParamData writes them, and column ii of a row belongs to axis ii. Adding or
@@ -55,16 +55,16 @@ namespace SELNEFEN
 					// ２行目データ種類
 					//-------------------------------------------------------------
 					// １行名目確認
-					if (oStread.Peek() < 0)
+					if (oStream.Peek() < 0)
 					{
 						MessageBox.Show(Common.GetResourceStr(22) + "\r\n" + Common.GetResourceStr(20), Application.ProductName);
-						oStread.Close();
+						oStream.Close();
 						return (bFlag);
 					}
 					// Quotes are stripped from every row, so quoted header and actuator fields
 					// compare as bare text. ReadLine returns null at end of file, so a short file
 					// throws here or below and ends in the catch.
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 
 					// ２行目データ種類
 					strItem = strBuf.Split(',');
@@ -74,18 +74,18 @@ namespace SELNEFEN
 					if ((strItem[0] != Common.D_KIND_NAME && strItem[0] != Common.D_OLD_KIND_NAME1 && strItem[0] != Common.D_OLD_KIND_NAME2) || strItem[1] != "PRM")
 					{
 						MessageBox.Show(Common.GetResourceStr(22) + "\r\n" + Common.GetResourceStr(20), Application.ProductName);
-						oStread.Close();
+						oStream.Close();
 						return (bFlag);
 					}
 
 					//-------------------------------------------------------------
 					// ３行目ホーム　オフセット
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					// Together with the read above, this skips the section count row ("5") and the
 					// "HOME" section header. The next read is the first HOME data row.
-					strBuf = oStread.ReadLine().Replace("\"", "");
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					// ３行目ホーム　オフセット
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
@@ -99,7 +99,7 @@ namespace SELNEFEN
 						long.TryParse(strItem[ii], out Detail.nHomeOffset);
 					}
 					// ４行目ホーム　プッシング
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -108,7 +108,7 @@ namespace SELNEFEN
 						long.TryParse(strItem[ii], out Detail.nHomePush);
 					}
 					// ５行目ホーム　VEL
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -117,7 +117,7 @@ namespace SELNEFEN
 						long.TryParse(strItem[ii], out Detail.nHomeVel);
 					}
 					// ６行目ホーム　オフセットvel
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -126,7 +126,7 @@ namespace SELNEFEN
 						long.TryParse(strItem[ii], out Detail.nHomeOfsVel);
 					}
 					// ７行目ホームのpushVel
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -135,7 +135,7 @@ namespace SELNEFEN
 						long.TryParse(strItem[ii], out Detail.nHomePushVel);
 					}
 					// ８行目ホームのseq
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -146,10 +146,10 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// ９行目無条件に読み飛ばす
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					// １１行目軸　ストローク
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -160,7 +160,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// １２行目	軸　リード
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -171,7 +171,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// １３行目	軸　パルス
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -182,7 +182,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// １４行目	軸　ＪＯＧ　ＶＥＬ
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -193,7 +193,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// １５行目	軸　自動運転ドライブ
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -205,7 +205,7 @@ namespace SELNEFEN
 					// ９行目	軸　ＭＡ　ＯＲ　ＸＡ
 					// 10 -> 11行目 MODEL
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					// MA or XA
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
@@ -221,7 +221,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// １６行目	軸　　アクチュエータ
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					// Each actuator cell is either a name of exactly D_PARAM_DEVICE_STR_LEN
 					// characters or the literal "0", which SaveParamData writes for unused axes.
 					strItem = strBuf.Split(',');
@@ -263,12 +263,12 @@ namespace SELNEFEN
 					}
 
 					// 行飛ばし
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 
 					//-------------------------------------------------------------
 					// 　１年９行目	軸パターン　：ＰＲＧ機能
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -279,7 +279,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// 　２０行目	軸パターン　：ＰＲＧ　ＡＬＭ
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -294,23 +294,23 @@ namespace SELNEFEN
 					// *********************************************************
 					// 9/17　ＰＲＧ＞＞パラメーター追加
 					// *********************************************************
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 
 
 					//軸ごとの設定等		20110812
-					strBuf = oStread.ReadLine();
-					strBuf = oStread.ReadLine();
-					strBuf = oStread.ReadLine();
-					strBuf = oStread.ReadLine();
-					strBuf = oStread.ReadLine();
-					strBuf = oStread.ReadLine();
-					strBuf = oStread.ReadLine();
+					strBuf = oStream.ReadLine();
+					strBuf = oStream.ReadLine();
+					strBuf = oStream.ReadLine();
+					strBuf = oStream.ReadLine();
+					strBuf = oStream.ReadLine();
+					strBuf = oStream.ReadLine();
+					strBuf = oStream.ReadLine();
 
 
 					//-------------------------------------------------------------
 					// ２７行目	軸パターン　：ＩＮ－ＰＯＳ　ＷＩＤＴＨ
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -321,7 +321,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// ２８行目	軸パターン　：ＨＯＬＤ　ＴＩＭＥ
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -332,11 +332,11 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// ２９行目無条件に見飛ばす
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					//-------------------------------------------------------------'
 					//３２行目自動運転起動条件
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					// SPECIAL row 0 repeats the same value in every column, so only the first
 					// column is used.
@@ -345,7 +345,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// ３３行目　軸数
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 
 					long lAxes = 0;
@@ -369,12 +369,12 @@ namespace SELNEFEN
 					}
 
 					// Skips SPECIAL row 2, which is always written as zeros.
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 
 					//-------------------------------------------------------------
 					// 　　行目	タイマーＲＥＡＤ
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -385,7 +385,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// ３４行目	タイマーＬＳ
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -396,7 +396,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// ３５行目	ソフトリミット
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					for (ii = 0; ii < p_Param.arrDetail.Count; ii++)
 					{
@@ -407,7 +407,7 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// ３６行目	緊急停止　接点入力ロジック
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					// SPECIAL rows 6, 7 and 9 hold one controller-wide value repeated per column,
 					// so only column 0 is read.
@@ -415,16 +415,16 @@ namespace SELNEFEN
 					//-------------------------------------------------------------
 					// ３７行目	外部入力アラームクリア機能
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					long.TryParse(strItem[0], out p_Param.nAlarmClear);
 					//-------------------------------------------------------------
 					//-------------------------------------------------------------
 					// CC-LINK　ポジションテーブル書き込み制限機能
 					//-------------------------------------------------------------
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					// The read before this skips SPECIAL row 8, which is always written as zeros.
-					strBuf = oStread.ReadLine().Replace("\"", "");
+					strBuf = oStream.ReadLine().Replace("\"", "");
 					strItem = strBuf.Split(',');
 					long.TryParse(strItem[0], out p_Param.nPputWrite);
 
@@ -440,7 +440,7 @@ namespace SELNEFEN
 				finally
 				{
 					//ファイルを閉じる
-					oStread.Close();
+					oStream.Close();
 				}
 			}
 
@@ -481,13 +481,13 @@ namespace SELNEFEN
 			}
 
 			//データ書き込み用ストリームを取得
-			StreamWriter oStread = null;
+			StreamWriter oStream = null;
 			// The StreamWriter below opens with append set to false, so an existing file is
 			// truncated as soon as it opens. An exception below leaves a partially written file,
 			// and the method returns false.
 			try
 			{
-				oStread = new StreamWriter(sFilePath, false, System.Text.Encoding.GetEncoding("Shift_jis"));
+				oStream = new StreamWriter(sFilePath, false, System.Text.Encoding.GetEncoding("Shift_jis"));
 				string strBuf1 = "";
 				string strBuf2 = "";
 				string strBuf3 = "";
@@ -616,92 +616,92 @@ namespace SELNEFEN
 				}
 
 				// ヘッダー
-				oStread.Write("\"" + Common.D_KIND_NAME + "\",\"PRM\"\r\n");
+				oStream.Write("\"" + Common.D_KIND_NAME + "\",\"PRM\"\r\n");
 				// 全セクション数
-				oStread.Write("5\r\n");
+				oStream.Write("5\r\n");
 
 				// $HOMEセクション
-				oStread.Write("\"HOME\",6,4\r\n");
+				oStream.Write("\"HOME\",6,4\r\n");
 				// 0
-				oStread.Write(Common.DeleteLastChar(strBuf1) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf1) + "\r\n");
 				// 1
-				oStread.Write(Common.DeleteLastChar(strBuf2) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf2) + "\r\n");
 				// 2
-				oStread.Write(Common.DeleteLastChar(strBuf3) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf3) + "\r\n");
 				// 3
-				oStread.Write(Common.DeleteLastChar(strBuf4) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf4) + "\r\n");
 				// 4
-				oStread.Write(Common.DeleteLastChar(strBuf5) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf5) + "\r\n");
 				// 5
-				oStread.Write(Common.DeleteLastChar(strBuf6) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf6) + "\r\n");
 
 				// $AXISセクション
-				oStread.Write("\"AXIS\",7,4\r\n");
+				oStream.Write("\"AXIS\",7,4\r\n");
 				// 0
-				oStread.Write(Common.DeleteLastChar(strBuf7) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf7) + "\r\n");
 				// 1
-				oStread.Write(Common.DeleteLastChar(strBuf8) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf8) + "\r\n");
 				// 2
-				oStread.Write(Common.DeleteLastChar(strBuf9) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf9) + "\r\n");
 				// 3
-				oStread.Write(Common.DeleteLastChar(strBuf10) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf10) + "\r\n");
 				// 4
-				oStread.Write(Common.DeleteLastChar(strBuf11) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf11) + "\r\n");
 				// 5
-				oStread.Write(Common.DeleteLastChar(strBuf12) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf12) + "\r\n");
 				// 6
-				oStread.Write(Common.DeleteLastChar(strBuf14) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf14) + "\r\n");
 
 				// $PGセクション
-				oStread.Write("\"PG\",2,4\r\n");
+				oStream.Write("\"PG\",2,4\r\n");
 				// 0
-				oStread.Write(Common.DeleteLastChar(strBuf16) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf16) + "\r\n");
 				// 1
-				oStread.Write(Common.DeleteLastChar(strBuf17) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf17) + "\r\n");
 
 				// $ETCセクション
-				oStread.Write("\"ETC\",9,4\r\n");
+				oStream.Write("\"ETC\",9,4\r\n");
 				// 2
-				oStread.Write("0,0,0,0\r\n");
+				oStream.Write("0,0,0,0\r\n");
 				// 3
-				oStread.Write("0,0,0,0\r\n");
+				oStream.Write("0,0,0,0\r\n");
 				// 4
-				oStread.Write("0,0,0,0\r\n");
+				oStream.Write("0,0,0,0\r\n");
 				// 5
-				oStread.Write("0,0,0,0\r\n");
+				oStream.Write("0,0,0,0\r\n");
 				// 6
-				oStread.Write("0,0,0,0\r\n");
+				oStream.Write("0,0,0,0\r\n");
 				// 7
-				oStread.Write("0,0,0,0\r\n");
+				oStream.Write("0,0,0,0\r\n");
 				// 8
-				oStread.Write("0,0,0,0\r\n");
+				oStream.Write("0,0,0,0\r\n");
 				// 0
-				oStread.Write(Common.DeleteLastChar(strBuf22) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf22) + "\r\n");
 				// 1
-				oStread.Write(Common.DeleteLastChar(strBuf23) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf23) + "\r\n");
 
 				// $SPECIALセクション
-				oStread.Write("\"SPECIAL\",10,4\r\n");
+				oStream.Write("\"SPECIAL\",10,4\r\n");
 				// 0
-				oStread.Write(Common.DeleteLastChar(strBuf18) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf18) + "\r\n");
 				// 1
-				oStread.Write(Common.DeleteLastChar(strBuf19) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf19) + "\r\n");
 				// 2
-				oStread.Write("0,0,0,0\r\n");
+				oStream.Write("0,0,0,0\r\n");
 				// 3
-				oStread.Write(Common.DeleteLastChar(strBuf29) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf29) + "\r\n");
 				// 4
-				oStread.Write(Common.DeleteLastChar(strBuf30) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf30) + "\r\n");
 				// 5
-				oStread.Write(Common.DeleteLastChar(strBuf31) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf31) + "\r\n");
 				// 6
-				oStread.Write(Common.DeleteLastChar(strBuf32) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf32) + "\r\n");
 				// 7
-				oStread.Write(Common.DeleteLastChar(strBuf27) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf27) + "\r\n");
 				// 8
-				oStread.Write("0,0,0,0\r\n");
+				oStream.Write("0,0,0,0\r\n");
 				// 9
-				oStread.Write(Common.DeleteLastChar(strBuf36) + "\r\n");
+				oStream.Write(Common.DeleteLastChar(strBuf36) + "\r\n");
 
 				bFlag = true;
 			}
@@ -712,9 +712,9 @@ namespace SELNEFEN
 			finally
 			{
 				// Close flushes the buffered text. Until then nothing is guaranteed to be on disk.
-				if (oStread != null)
+				if (oStream != null)
 				{
-					oStread.Close();
+					oStream.Close();
 				}
 			}
 

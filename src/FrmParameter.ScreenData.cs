@@ -23,7 +23,7 @@ namespace SELNEFEN
             Common.DetailParam dParam;
             string strSize;
             string strSpeed;
-            int nStorke;
+            int nStroke;
             int nSpeedIdx;
             string strSpeedStr;
             StreamReader sr;
@@ -100,13 +100,13 @@ namespace SELNEFEN
                             // splits as 3, 1 and 3. A shorter code makes Substring throw.
                             strSize = dParam.strAxisActuator.Substring(0, 3);
                             strSpeed = dParam.strAxisActuator.Substring(3, 1);
-                            nStorke = Convert.ToInt32(dParam.strAxisActuator.Substring(4, 3));
+                            nStroke = Convert.ToInt32(dParam.strAxisActuator.Substring(4, 3));
                             strSpeedStr = "";
                             // These lookups run in order because the speed index depends on the
                             // size index, and the stroke index depends on both.
                             dParam.nActuatorSize = m_pParent.SizeStrToSizeIdx(strSize);
                             dParam.nActuatorSpeed = m_pParent.ReverseSpeedValue(dParam.nActuatorSize, strSpeed, out strSpeedStr);
-                            dParam.nActuatorStroke = m_pParent.StrokeStrToStrokeIdx(dParam.nActuatorSize, dParam.nActuatorSpeed, nStorke);
+                            dParam.nActuatorStroke = m_pParent.StrokeStrToStrokeIdx(dParam.nActuatorSize, dParam.nActuatorSpeed, nStroke);
                             // Each Parameter built from the default file holds exactly one
                             // DetailParam, one per axis line.
                             param.arrDetail.Add(dParam);

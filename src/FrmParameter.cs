@@ -24,7 +24,7 @@ namespace SELNEFEN
         /// <summary>
         /// パラメータクラス
         /// </summary>
-        public Common.Parameter m_Paramater = new Common.Parameter();
+        public Common.Parameter m_Parameter = new Common.Parameter();
 
 
         /// <summary>

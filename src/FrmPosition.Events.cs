@@ -120,7 +120,7 @@ namespace SELNEFEN
         //テスト座標移動パラメータ
         private Common.MoveTestInfo m_ThreadInfo = new Common.MoveTestInfo();
         private ArrayList m_arrMovePos = new ArrayList();
-        private Common.TmpTagPage m_tmpTabPage = new Common.TmpTagPage();
+        private Common.TmpTabPage m_tmpTabPage = new Common.TmpTabPage();
         private ManualResetEvent m_evMoveTestStop = new ManualResetEvent(false);
         private ManualResetEvent m_evMoveTestComp = new ManualResetEvent(true);
         private int m_nMoveTestPosIdx = 0;
@@ -816,8 +816,8 @@ namespace SELNEFEN
             if (0 <= nPositionNo && nPositionNo < Common.D_POS_MAX) { 
                 // 書き込みデータは別にコピーしないと、後続の座標書き込み関数の中で、どの軸の座標がないので
                 // 現在位置を送ってくれって返されることを防げない。
-                Common.PositionInfo PosIndoTemp = new Common.PositionInfo();
-                PosIndoTemp.arrPosData = (ArrayList)Common.g_PosInfo.arrPosData.Clone();
+                Common.PositionInfo PosInfoTemp = new Common.PositionInfo();
+                PosInfoTemp.arrPosData = (ArrayList)Common.g_PosInfo.arrPosData.Clone();
 
                 // 有効な軸数分、カレント座標の取得
                 long[] lPos = new long[m_nEnableAxisNum];
@@ -830,8 +830,8 @@ namespace SELNEFEN
                         if (readAxisCheckBox[0].Enabled && ((CheckBox)readAxisCheckBox[0]).Checked)
                         {
                             // 表示軸設定無視して書き込む
-                            Common.PositionData[] pd = (Common.PositionData[])((Common.PositionData[])PosIndoTemp.arrPosData[i]).Clone();
-                            PosIndoTemp.arrPosData[i] = pd;
+                            Common.PositionData[] pd = (Common.PositionData[])((Common.PositionData[])PosInfoTemp.arrPosData[i]).Clone();
+                            PosInfoTemp.arrPosData[i] = pd;
                             pd[nPositionNo] = new Common.PositionData(pd[nPositionNo]);
                             pd[nPositionNo].nPulse = lPos[i];
                             // Stored as an absolute position, whatever way the point used before.
@@ -842,10 +842,10 @@ namespace SELNEFEN
                     }
                     if (update) {
                         // 選択された座標番号に上書きする形で書き込み（１要素のみ）
-                        if (m_pParent.WritePosToCtrl(this, PosIndoTemp, nPositionNo, 1))
+                        if (m_pParent.WritePosToCtrl(this, PosInfoTemp, nPositionNo, 1))
                         {
                             // CTRL書き込み成功した場合のみ、表示データを更新
-                            Common.g_PosInfo.arrPosData = (ArrayList)PosIndoTemp.arrPosData.Clone();
+                            Common.g_PosInfo.arrPosData = (ArrayList)PosInfoTemp.arrPosData.Clone();
                             UpdatePosData();
                         }
                     }                           
@@ -881,7 +881,7 @@ namespace SELNEFEN
             bool bOkFlg = false;
 
             // 操作部無効化
-            MoveEnableContorl(false);
+            MoveEnableControl(false);
 
             // 中断再開時、PG0駆動成功時のテーブル表示切替を行うので、try-finallyで確実に処理する
             try
@@ -943,7 +943,7 @@ namespace SELNEFEN
             {
                 // The controls stay disabled only when the move thread started; every other
                 // outcome, including a failed home check, restores them.
-                if (!bOkFlg) { MoveEnableContorl(true); }
+                if (!bOkFlg) { MoveEnableControl(true); }
 
             }
 		}
@@ -1124,7 +1124,7 @@ namespace SELNEFEN
             bool bOkFlg = false;
 
             // 操作部無効化
-            MoveEnableContorl(false);
+            MoveEnableControl(false);
 
             // 中断再開時、PG0駆動成功時のテーブル表示切替を行うので、try-finallyで確実に処理する
             try
@@ -1171,7 +1171,7 @@ namespace SELNEFEN
             catch { }
             finally
             {
-                if (!bOkFlg) { MoveEnableContorl(true); }
+                if (!bOkFlg) { MoveEnableControl(true); }
 
             }
 		}

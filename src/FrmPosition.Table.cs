@@ -484,11 +484,11 @@ namespace SELNEFEN
         {
             string strVal = System.Windows.Forms.Clipboard.GetText();
 
-            string[] arrSeperator = new[] { "\r\n", "\r", "\n" };
+            string[] arrSeparator = new[] { "\r\n", "\r", "\n" };
             string[] arrRow;
             // Trailing newlines are trimmed first, so text copied from a spreadsheet does not
             // produce an empty last row.
-            arrRow = strVal.TrimEnd('\r', '\n').Split(arrSeperator, System.StringSplitOptions.None);
+            arrRow = strVal.TrimEnd('\r', '\n').Split(arrSeparator, System.StringSplitOptions.None);
 
             for (int i = 0; i < arrRow.Length; ++i)
             {

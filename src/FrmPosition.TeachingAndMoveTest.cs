@@ -251,7 +251,7 @@ namespace SELNEFEN
         #endregion
 
         #region 移動テスト移動を行う時のみ呼び出されるファンクション
-        public void MoveEnableContorl(bool p_bFlg)		//移動テスト時の移動コントロール有効化
+        public void MoveEnableControl(bool p_bFlg)		//移動テスト時の移動コントロール有効化
         {
             if (m_bFrmClose)		//ハンドルが無い場合は抜ける
             {
@@ -642,7 +642,7 @@ namespace SELNEFEN
             // Reinserts the saved tab page at its saved index, which expects the page to be absent
             // at this point.
             this.SSTab1.TabPages.Insert(m_tmpTabPage.nIndex, m_tmpTabPage.Page);
-            MoveEnableContorl(true);
+            MoveEnableControl(true);
         }
 
         //----------------------------------
@@ -667,7 +667,7 @@ namespace SELNEFEN
                     }
                 }
             }
-            MoveEnableContorl(true);
+            MoveEnableControl(true);
         }
 
         #endregion

@@ -839,16 +839,16 @@ namespace SELNEFEN
         if (nEndRow < nBegRow)
         {
           // 逆転していたら直す
-          int nTMp = nBegRow;
+          int nTmp = nBegRow;
           nBegRow = nEndRow;
-          nEndRow = nTMp;
+          nEndRow = nTmp;
         }
         if (nEndCol < nBegCol)
         {
           // 逆転していたら直す
-          int nTMp = nBegCol;
+          int nTmp = nBegCol;
           nBegCol = nEndCol;
-          nEndCol = nTMp;
+          nEndCol = nTmp;
         }
         // Delete or Backspace clears the whole selected block. Each assignment goes through
         // CellChanged and updates the data.
@@ -930,16 +930,16 @@ namespace SELNEFEN
         if (nEndCol < nBegCol)
         {
           // 逆転していたら直す
-          int nTMp = nBegCol;
+          int nTmp = nBegCol;
           nBegCol = nEndCol;
-          nEndCol = nTMp;
+          nEndCol = nTmp;
         }
         if (nEndRow < nBegRow)
         {
           // 逆転していたら直す
-          int nTMp = nBegRow;
+          int nTmp = nBegRow;
           nBegRow = nEndRow;
-          nEndRow = nTMp;
+          nEndRow = nTmp;
         }
 
         #region --- No列クリック+プログラム列の場合 ---

@@ -78,7 +78,7 @@ namespace SELNEFEN
 
         private void btnRead_Click(object sender, EventArgs e)
         {
-            m_pParent.ReadSystemParamater(Common.g_SystemParam);
+            m_pParent.ReadSystemParameter(Common.g_SystemParam);
             DispParam();
         }
 
@@ -90,7 +90,7 @@ namespace SELNEFEN
                 {
                     Common.g_SystemParam.nParam[i] = (long)m_numParam[i].Value;
                 }
-                if (m_pParent.WriteSystemParamater(Common.g_SystemParam))
+                if (m_pParent.WriteSystemParameter(Common.g_SystemParam))
                 {
                     Common.DispMessage(4013);
                 }

@@ -263,14 +263,14 @@ namespace SELNEFEN
         public void DispProgramTitle()
         {
             System.Collections.ArrayList arrStepNum;
-            System.Collections.ArrayList arrTileZz;
+            System.Collections.ArrayList arrPrgTitle;
 
             arrStepNum = new System.Collections.ArrayList();
-            arrTileZz  = new System.Collections.ArrayList();
+            arrPrgTitle  = new System.Collections.ArrayList();
 
             // Both lists are read fresh from the main form; if either read fails the grid and
             // label are left as they were.
-            if (m_pParent.ReadPrgStepNum( arrStepNum ) == false || m_pParent.ReadPrgTitle( arrTileZz ) == false)    // メインのデータを参照する
+            if (m_pParent.ReadPrgStepNum( arrStepNum ) == false || m_pParent.ReadPrgTitle( arrPrgTitle ) == false)    // メインのデータを参照する
             {
                 //ファイル読込みエラー
                 return ;
@@ -282,10 +282,10 @@ namespace SELNEFEN
                 flgdProgNo.Rows[i].Height = 20;
                 flgdProgNo.SetData(i, 0, i.ToString());
                 int nIdx = i - 1;
-                if (nIdx < arrStepNum.Count && nIdx < arrTileZz.Count)
+                if (nIdx < arrStepNum.Count && nIdx < arrPrgTitle.Count)
                 {
                     int nStep    = (int)arrStepNum[nIdx];
-                    string strTitle = (string)arrTileZz[nIdx];
+                    string strTitle = (string)arrPrgTitle[nIdx];
                     flgdProgNo.SetData(i, 1, nStep.ToString());
                     flgdProgNo.SetData(i, 2, strTitle);
                 }

@@ -1228,7 +1228,7 @@ namespace SELNEFEN
             bool    bResult = false;
             string  strTemp = "";
             string  strRet;
-            string  strAddr;
+            string  strSend;
             int     nLoop;
             bool    bSend;
             
@@ -1261,7 +1261,7 @@ namespace SELNEFEN
                 }
 
                 strRet = "";
-                strAddr = "0WU" + p_nPrgNo.ToString("X2") + strTemp + "\r\n";
+                strSend = "0WU" + p_nPrgNo.ToString("X2") + strTemp + "\r\n";
 
                 Common.g_Comm.Timeout = Common.D_COMM_RTY_TIME_OUT;
 
@@ -1269,7 +1269,7 @@ namespace SELNEFEN
                 for (nLoop = 0; !bSend && nLoop < Common.D_CMD_SEND_RPTCNT; nLoop++)
                 {
                     Common.g_Comm.BufferClear();
-                    bSend = Common.g_Comm.StartSend(strAddr, 5, out strRet);
+                    bSend = Common.g_Comm.StartSend(strSend, 5, out strRet);
 
                 }
 

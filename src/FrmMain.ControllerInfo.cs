@@ -209,14 +209,14 @@ namespace SELNEFEN
 							this.GetPositionFrm(out bIsAlreadyExist);
 						if (bIsAlreadyExist == true)   // 位置データ画面が開いている場合
 						{
-							bool bIsError = true;
+							bool bIsSame = true;
 							int nControlAxisNum = 1;
 							ArrayList arrAxisData = new ArrayList();
 							// The controller's axis data is adopted only if an open position form
 							// exists and the user chooses to read from the controller.
-							if (this.ComparePcWithCtrl(out bIsError, arrAxisData, out nControlAxisNum))	 // コントローラとの情報が同じかチェック
+							if (this.ComparePcWithCtrl(out bIsSame, arrAxisData, out nControlAxisNum))	 // コントローラとの情報が同じかチェック
 							{
-								if (bIsError == false)   // 違うコントローラ情報の場合
+								if (bIsSame == false)   // 違うコントローラ情報の場合
 								{
 									FrmOnlineSelDevice deviceDlg = new FrmOnlineSelDevice();
 									//パソコンの設定かコントローラの軸情報での設定をきいてくる

@@ -939,7 +939,7 @@ namespace SELNEFEN
                                 if (tmpParam.arrDetail.Count > 0)
                                 {
                                     int nTaskNum = 0;
-                                    bool blnSaibsnFlg = false;
+                                    bool bAxisNumChanged = false;
 
                                     //---実行中タスクがないか確認 2006.01.24
                                     if (ReadExecTaskNum(out nTaskNum))
@@ -972,7 +972,7 @@ namespace SELNEFEN
                                         {
                                             return;
                                         }
-                                        blnSaibsnFlg = true;
+                                        bAxisNumChanged = true;
                                     }
 
                                     // 機種情報の変更
@@ -996,7 +996,7 @@ namespace SELNEFEN
                                             {
                                                 return;
                                             }
-                                            if (blnSaibsnFlg)
+                                            if (bAxisNumChanged)
                                             {
                                                 Common.DispMessage(3202);
                                             }

@@ -423,7 +423,7 @@ namespace SELNEFEN
             // 戻り値
             bool boRetc = false;
             // EEPROM用リードバッファ
-            string strEepromBuff = "";
+            string strLine = "";
             // デバイスリスト作成用カンマ区切りの配列
             string[] strCsv;
 
@@ -435,17 +435,17 @@ namespace SELNEFEN
                 try{
                     // CSVファイルを一行ずつ読み込む
                     int i = 0;
-                    int nlineNo = 0;
+                    int nLineCount = 0;
 
                     // The first line must hold the number of device rows. If it is not an integer,
                     // nothing is read and the method returns false. If it counts more rows than
                     // the file has, ReadLine returns null and the exception is shown in a message
                     // box.
-                    strEepromBuff = ReadFile.ReadLine();
-                    if( int.TryParse( strEepromBuff, out nlineNo ) ){
-                        for( i = 0; i < nlineNo; i++ ){
-                            strEepromBuff = ReadFile.ReadLine().Replace( "\"", "" );
-                            string strArray = strEepromBuff;
+                    strLine = ReadFile.ReadLine();
+                    if( int.TryParse( strLine, out nLineCount ) ){
+                        for( i = 0; i < nLineCount; i++ ){
+                            strLine = ReadFile.ReadLine().Replace( "\"", "" );
+                            string strArray = strLine;
                             strCsv = strArray.Split( new Char[] { ',' } );
                             Common.DeviceDetail dtlDevice = new Common.DeviceDetail();// デバイスの番号をCSVから取り出し代入
 
@@ -630,20 +630,20 @@ namespace SELNEFEN
 			bool boResult = false;
 
 			// PC Version Check
-			bool boIsVersion = true;
-			int nPortNo;
+			bool boIsSame = true;
+			int nCtrlAxisNum;
 			ArrayList arrReadDevice = new ArrayList();
-			if( !ComparePcWithCtrl( out boIsVersion, arrReadDevice, out nPortNo ) ){
+			if( !ComparePcWithCtrl( out boIsSame, arrReadDevice, out nCtrlAxisNum ) ){
 				return( boResult );
 			}else{
 				// When the PC and controller data differ, the user may choose to adopt the
 				// controller's device list and axis count before the write range is chosen.
-				if( !boIsVersion ){
+				if( !boIsSame ){
 					FrmOnlineSelDevice dlg = new FrmOnlineSelDevice();
 					if( dlg.ShowDialog() == DialogResult.OK ){
 						if( dlg.rdoReadControl.Checked ){
 							Common.g_AxisDataList = (ArrayList)(arrReadDevice.Clone());
-							Common.g_SystemInfo.nAxisNum = nPortNo;
+							Common.g_SystemInfo.nAxisNum = nCtrlAxisNum;
 							p_frmPosition.UpdateDevice();
 							p_frmPosition.UpdatePosData();
 						}
@@ -896,25 +896,25 @@ namespace SELNEFEN
 				StreamReader ReadFile =
 					new StreamReader( p_strFileName, System.Text.Encoding.GetEncoding( "shift_jis" ) );
 
-				string strEepBuff;
+				string strLine;
 
-				strEepBuff = "";
-				int nlineNo = 0;
+				strLine = "";
+				int nLineCount = 0;
 
 				try{
 					// An empty file is reported as unreadable and returns false.
 					if( ReadFile.Peek() >= 0 ){
-						strEepBuff = ReadFile.ReadLine().Replace( "\"", "" );
-						int.TryParse( strEepBuff, out nlineNo );	// 先頭にファイルの行表記
+						strLine = ReadFile.ReadLine().Replace( "\"", "" );
+						int.TryParse( strLine, out nLineCount );	// 先頭にファイルの行表記
 
-						for( int i = 0; i < nlineNo; i++ ){
+						for( int i = 0; i < nLineCount; i++ ){
 							// Peek() > 0 rather than >= 0, so a line starting with a NUL character
 							// also ends reading early. Fewer rows than the header count is
 							// tolerated.
 							if(ReadFile.Peek() > 0 ){
 								Common.ProgramFormat prgInfo = new Common.ProgramFormat();
-								strEepBuff = ReadFile.ReadLine().Replace( "\"", "" );
-								string strArray = strEepBuff;
+								strLine = ReadFile.ReadLine().Replace( "\"", "" );
+								string strArray = strLine;
 								string[] strArrayCsv = strArray.Split( new Char[] { ',' } );
 								for( int j = 0; j < strArrayCsv.Length; j++ ){
 									if( j == (int)Common.PrgFileItem.Command ){

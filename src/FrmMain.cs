@@ -312,12 +312,11 @@ namespace SELNEFEN
             // フォームの表示終了フラグ
             bool FormEnd = false;
 
-            // Form editflg
-            bool fEdit = false;
-            FrmPosition frmPosition = GetPositionFrm(out fEdit);
-            // Asks about unsaved data only when a position form was found in edit state with
-            // changes.
-            if (fEdit == true && frmPosition.DataEdit == true)
+            // Form exists
+            bool bExist = false;
+            FrmPosition frmPosition = GetPositionFrm(out bExist);
+            // Asks about unsaved data only when a position form was found open with changes.
+            if (bExist == true && frmPosition.DataEdit == true)
             {
 
                 // 入力データを変更していたら、確認
@@ -717,12 +716,12 @@ namespace SELNEFEN
         // *********************************************************
         private void mnuOpenPos_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            // Form editflg
-            bool fEdit = false;
+            // Form exists
+            bool bExist = false;
 
-            FrmPosition frmPosition = GetPositionFrm(out fEdit);
+            FrmPosition frmPosition = GetPositionFrm(out bExist);
 
-            if (fEdit == true && frmPosition.DataEdit == true)
+            if (bExist == true && frmPosition.DataEdit == true)
             {
 
                 // 入力データを変更していたら、確認
@@ -774,7 +773,7 @@ namespace SELNEFEN
 
                 // An existing position form is reused and refreshed in place. Only when none was
                 // open is the form shown.
-                if (fEdit == true)
+                if (bExist == true)
                 {
                     frmPosition.ChangeInputData();
                     frmPosition.DispPositionData();
@@ -821,15 +820,15 @@ namespace SELNEFEN
             }
             if (ActiveMdiChild.Name == "FrmPosition")
             {
-                bool fEdit = false;
-                FrmPosition frmPosition = GetPositionFrm(out fEdit);
+                bool bExist = false;
+                FrmPosition frmPosition = GetPositionFrm(out bExist);
                 frmPosition.Close();
                 
             }
             else if (ActiveMdiChild.Name == "FrmProgram")
             {
-                bool fEdit = false;
-                FrmProgram frmProgram = GetProgramFrm(out fEdit);
+                bool bExist = false;
+                FrmProgram frmProgram = GetProgramFrm(out bExist);
                 frmProgram.Close();
                 
             }
@@ -844,14 +843,14 @@ namespace SELNEFEN
         private void mnuFileSave_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
             string strPath = "";
-            bool fEdit = false;
+            bool bExist = false;
             bool bSaveRes = false;
 
             if (ActiveMdiChild != null)
             {
                 if (ActiveMdiChild.Name == "FrmPosition")
                 {
-                    FrmPosition frmPosition = GetPositionFrm(out fEdit);
+                    FrmPosition frmPosition = GetPositionFrm(out bExist);
                     if (System.IO.File.Exists(frmPosition.FilePath) == true)
                     {
                         bSaveRes = SavePosData(frmPosition.StartIdx, frmPosition.PosNum, frmPosition.FilePath, Common.g_PosInfo);
@@ -869,7 +868,7 @@ namespace SELNEFEN
                 }
                 else if (ActiveMdiChild.Name == "FrmProgram")
                 {
-                    FrmProgram frmProgram = GetProgramFrm(out fEdit);
+                    FrmProgram frmProgram = GetProgramFrm(out bExist);
 
                     // プログラムチェック、表示
                     if (frmProgram.CheckProgram() == false)
@@ -922,14 +921,14 @@ namespace SELNEFEN
         private void mnuFileSaveAs_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
             string strPath = "";
-            bool fEdit = false;
+            bool bExist = false;
             bool bSaveRes = false;
 
             if (ActiveMdiChild != null)
             {
                 if (ActiveMdiChild.Name == "FrmPosition")
                 {
-                    FrmPosition frmPosition = GetPositionFrm(out fEdit);
+                    FrmPosition frmPosition = GetPositionFrm(out bExist);
                     bSaveRes = SavePosData(frmPosition.StartIdx, frmPosition.PosNum, out strPath, Common.g_PosInfo);
                     if (bSaveRes == true)
                     {
@@ -940,7 +939,7 @@ namespace SELNEFEN
                 }
                 else if (ActiveMdiChild.Name == "FrmProgram")
                 {
-                    FrmProgram frmProgram = GetProgramFrm(out fEdit);
+                    FrmProgram frmProgram = GetProgramFrm(out bExist);
 
                     // プログラムチェック、表示
                     if (frmProgram.CheckProgram() == false)
@@ -1099,25 +1098,24 @@ namespace SELNEFEN
         // *********************************************************
         private void mnuEditCopy_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            bool fEdit = false;
+            bool bExist = false;
 
             if (ActiveMdiChild != null)
             {
 
-                // Edit commands go to the active child only when the lookup reports it as
-                // editable.
+                // Edit commands go to the active child only when the lookup finds it open.
                 if (ActiveMdiChild.Name == "FrmPosition")
                 {
-                    FrmPosition frmPosition = GetPositionFrm(out fEdit);
-                    if (fEdit)
+                    FrmPosition frmPosition = GetPositionFrm(out bExist);
+                    if (bExist)
                     {
                         frmPosition.mnuCopy_Click(eventSender, eventArgs);
                     }
                 }
                 else if (ActiveMdiChild.Name == "FrmProgram")
                 {
-                    FrmProgram frmProgram = GetProgramFrm(out fEdit);
-                    if (fEdit)
+                    FrmProgram frmProgram = GetProgramFrm(out bExist);
+                    if (bExist)
                     {
                         frmProgram.mnuCopy_Click(eventSender, eventArgs);
                     }
@@ -1133,22 +1131,22 @@ namespace SELNEFEN
         // *********************************************************
         private void mnuEditPaste_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            bool fEdit = false;
+            bool bExist = false;
 
             if (ActiveMdiChild != null)
             {
                 if (ActiveMdiChild.Name == "FrmPosition")
                 {
-                    FrmPosition frmPosition = GetPositionFrm(out fEdit);
-                    if (fEdit)
+                    FrmPosition frmPosition = GetPositionFrm(out bExist);
+                    if (bExist)
                     {
                         frmPosition.mnuPaste_Click(eventSender, eventArgs);
                     }
                 }
                 else if (ActiveMdiChild.Name == "FrmProgram")
                 {
-                    FrmProgram frmProgram = GetProgramFrm(out fEdit);
-                    if (fEdit)
+                    FrmProgram frmProgram = GetProgramFrm(out bExist);
+                    if (bExist)
                     {
                         frmProgram.mnuPaste_Click(eventSender, eventArgs);
                     }
@@ -1164,22 +1162,22 @@ namespace SELNEFEN
         // *********************************************************
         private void mnuEditInsertLine_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            bool fEdit = false;
+            bool bExist = false;
 
             if (ActiveMdiChild != null)
             {
                 if (ActiveMdiChild.Name == "FrmPosition")
                 {
-                    FrmPosition frmPosition = GetPositionFrm(out fEdit);
-                    if (fEdit)
+                    FrmPosition frmPosition = GetPositionFrm(out bExist);
+                    if (bExist)
                     {
                         frmPosition.mnuInsert_Click(eventSender, eventArgs);
                     }
                 }
                 else if (ActiveMdiChild.Name == "FrmProgram")
                 {
-                    FrmProgram frmProgram = GetProgramFrm(out fEdit);
-                    if (fEdit)
+                    FrmProgram frmProgram = GetProgramFrm(out bExist);
+                    if (bExist)
                     {
                         frmProgram.mnuInsert_Click(eventSender, eventArgs);
                     }
@@ -1195,22 +1193,22 @@ namespace SELNEFEN
         // *********************************************************
         private void mnuEditLineDelete_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            bool fEdit = false;
+            bool bExist = false;
 
             if (ActiveMdiChild != null)
             {
                 if (ActiveMdiChild.Name == "FrmPosition")
                 {
-                    FrmPosition frmPosition = GetPositionFrm(out fEdit);
-                    if (fEdit)
+                    FrmPosition frmPosition = GetPositionFrm(out bExist);
+                    if (bExist)
                     {
                         frmPosition.mnuDelete_Click(eventSender, eventArgs);
                     }
                 }
                 else if (ActiveMdiChild.Name == "FrmProgram")
                 {
-                    FrmProgram frmProgram = GetProgramFrm(out fEdit);
-                    if (fEdit)
+                    FrmProgram frmProgram = GetProgramFrm(out bExist);
+                    if (bExist)
                     {
                         frmProgram.mnuDelete_Click(eventSender, eventArgs);
                     }

@@ -632,10 +632,10 @@ namespace SELNEFEN
 						}
 						// Shows the conversion for one unit: pulses per 1 mm and millimetres per 1
 						// pulse for the current axis.
-						long nCont = Common.GetMmToPulse(objDevInfo, 1);
-						double dTrans = Common.GetPulseToMm(objDevInfo, 1);
-						this.m_pParent.lblPulsePerMm.Text = "<" + (this.flgdData.Col - 1 + 1).ToString() + ">1mm = " + nCont.ToString() + Common.GetResourceStr(6);
-						this.m_pParent.lblMmPerPulse.Text = ("<" + (this.flgdData.Col - 1 + 1).ToString() + ">1" + Common.GetResourceStr(6) + " = " + dTrans.ToString("F3") + "mm");
+						long nPulsePerMm = Common.GetMmToPulse(objDevInfo, 1);
+						double dMmPerPulse = Common.GetPulseToMm(objDevInfo, 1);
+						this.m_pParent.lblPulsePerMm.Text = "<" + (this.flgdData.Col - 1 + 1).ToString() + ">1mm = " + nPulsePerMm.ToString() + Common.GetResourceStr(6);
+						this.m_pParent.lblMmPerPulse.Text = ("<" + (this.flgdData.Col - 1 + 1).ToString() + ">1" + Common.GetResourceStr(6) + " = " + dMmPerPulse.ToString("F3") + "mm");
 						break;
 					case (int)Common.PosColumn.Comment:
 						strWk = Common.GetResourceStr(58);

@@ -537,8 +537,8 @@ namespace SELNEFEN
                                 // so the cell shows the value the axis can actually reach. For
                                 // example, with 1000 pulses per mm, 1.2345 becomes 1235 pulses and
                                 // is shown as 1.235, allowing for how GetMmToPulse rounds.
-                                double dPulsePerMmPitch = Common.GetMmToUseMm(pData.nDevLead, pData.nDevPPR, dMm);
-                                long nPulse = Common.GetMmToPulse((Common.DeviceData)Common.g_AxisDataList[nAxisIdx], dPulsePerMmPitch);
+                                double dUseDist = Common.GetMmToUseMm(pData.nDevLead, pData.nDevPPR, dMm);
+                                long nPulse = Common.GetMmToPulse((Common.DeviceData)Common.g_AxisDataList[nAxisIdx], dUseDist);
                                 double dUseMmToMm = Common.GetPulseToMm((Common.DeviceData)Common.g_AxisDataList[nAxisIdx], nPulse);
                                 // Each cell is cleared and then written. Writing a different value
                                 // this way makes the grid see a change even when the new text
@@ -580,8 +580,8 @@ namespace SELNEFEN
                         {
                             double dMm = 0;
                             double.TryParse(arrCol[0], out dMm);
-                            double dPulsePerMmPitch = Common.GetMmToUseMm(pData.nDevLead, pData.nDevPPR, dMm);
-                            long nPulse = Common.GetMmToPulse((Common.DeviceData)Common.g_AxisDataList[nIdx], dPulsePerMmPitch);
+                            double dUseDist = Common.GetMmToUseMm(pData.nDevLead, pData.nDevPPR, dMm);
+                            long nPulse = Common.GetMmToPulse((Common.DeviceData)Common.g_AxisDataList[nIdx], dUseDist);
                             double dUseMmToMm = Common.GetPulseToMm((Common.DeviceData)Common.g_AxisDataList[nIdx], nPulse);
                             flgdData[flgdData.Row + i, flgdData.Col] = "";
                             flgdData[flgdData.Row + i, flgdData.Col] = dUseMmToMm.ToString("f3");

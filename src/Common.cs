@@ -532,7 +532,7 @@ namespace SELNEFEN
 				// With D_INIT_POS at 0 the pulse count is always 0 here. The guard still avoids
 				// dividing by a zero lead.
 				if( ( p_DeviceData.nDevLead > 0 ) && ( p_DeviceData.nDevPPR > 0 ) ) {
-					nPulse = ( long )Math.Round( ( double )dPosition / ( double )p_DeviceData.nDevLead * ( double )p_DeviceData.nDevPPR );
+					nPulse = ( long )Math.Round( dPosition / ( double )p_DeviceData.nDevLead * ( double )p_DeviceData.nDevPPR );
 				}
 			}
 		}

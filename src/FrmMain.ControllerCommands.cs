@@ -288,12 +288,10 @@ namespace SELNEFEN
                         Common.g_Comm.PortClose();
                     }
                 } else {
-                    string strBit3H;
                     // Only the single hex digit at offset 3 of the reply is read, so the count is
                     // always between 0 and 15. If that digit does not parse, TryParse leaves
                     // p_nTaskNum at 0 and the method still returns true.
-                    strBit3H = strBuf.Substring( 3, 1 );
-                    int.TryParse( strBit3H, System.Globalization.NumberStyles.HexNumber, null, out p_nTaskNum );
+                    int.TryParse( strBuf.Substring( 3, 1 ), System.Globalization.NumberStyles.HexNumber, null, out p_nTaskNum );
                     bRet = true;
                 }
             }

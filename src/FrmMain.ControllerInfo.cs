@@ -979,8 +979,7 @@ namespace SELNEFEN
 				}
 
 				//文字列を書き換える
-				string strCommand = "";
-				strCommand = "0WD0";
+				string strCommand = "0WD0";
 				// "X2" keeps the field two characters wide. A value above 0xFF would widen it and
 				// shift the fields that follow.
 				strCommand = strCommand + strCommand0RD0 + nEnableAxis.ToString("X2") + strCommand0WD0 + "\r\n";

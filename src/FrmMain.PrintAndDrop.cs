@@ -24,7 +24,6 @@ namespace SELNEFEN
         /// <returns>印刷終了位置</returns>
         public long PrintPosHeader(Graphics p_Graphics, Rectangle p_rtPrint, ArrayList p_arrDeviceData, String p_strFileName)
         {
-            long lLineHeight = default(long);
             String strPrint = "";
             long lineHeight = p_rtPrint.Top;
             int nPosX = 0;
@@ -121,8 +120,7 @@ namespace SELNEFEN
             strPrint = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
             p_Graphics.DrawString(strPrint, fntFontSize, Brushes.Black, p_rtPrint.Right - p_Graphics.MeasureString(strPrint, fntFontSize).Width, p_rtPrint.Bottom + 5);
 
-            lLineHeight = lineHeight;
-            return lLineHeight;
+            return lineHeight;
         }
 
         /// <summary>
@@ -203,7 +201,6 @@ namespace SELNEFEN
         /// <returns>印刷終了位置</returns>
         public long PrintPrgHeader(Graphics p_Graphics, Rectangle p_rtPrint, Common.ProgramInfo p_PrgData, String p_strFileName)
         {
-            long lLineHeight = default(long);
             String strPrint = "";
             long lineHeight = p_rtPrint.Top;
             long nPos = p_rtPrint.Left;
@@ -298,8 +295,7 @@ namespace SELNEFEN
             strPrint = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
             p_Graphics.DrawString(strPrint, fntFontSize, Brushes.Black, p_rtPrint.Right - p_Graphics.MeasureString(strPrint, fntFontSize).Width, p_rtPrint.Bottom + 5);
 
-            lLineHeight = lineHeight;
-            return lLineHeight;
+            return lineHeight;
         }
 
         /// <summary>
@@ -452,8 +448,7 @@ namespace SELNEFEN
                 {
                     //プログラム
                     Common.ProgramInfo prgData = new Common.ProgramInfo();
-                    bool bRetVal = ReadPrgData(strPath[0], prgData);
-                    if (bRetVal)
+                    if (ReadPrgData(strPath[0], prgData))
                     {
                         FrmProgram frmPrg = new FrmProgram(this);
                         frmPrg.MdiParent = this;

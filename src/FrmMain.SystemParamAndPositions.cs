@@ -445,8 +445,7 @@ namespace SELNEFEN
                     if( int.TryParse( strLine, out nLineCount ) ){
                         for( i = 0; i < nLineCount; i++ ){
                             strLine = ReadFile.ReadLine().Replace( "\"", "" );
-                            string strArray = strLine;
-                            strCsv = strArray.Split( new Char[] { ',' } );
+                            strCsv = strLine.Split( new Char[] { ',' } );
                             Common.DeviceDetail dtlDevice = new Common.DeviceDetail();// デバイスの番号をCSVから取り出し代入
 
                             // The first CSV field is positional: characters 0 to 2 are the size
@@ -914,8 +913,7 @@ namespace SELNEFEN
 							if(ReadFile.Peek() > 0 ){
 								Common.ProgramFormat prgInfo = new Common.ProgramFormat();
 								strLine = ReadFile.ReadLine().Replace( "\"", "" );
-								string strArray = strLine;
-								string[] strArrayCsv = strArray.Split( new Char[] { ',' } );
+								string[] strArrayCsv = strLine.Split( new Char[] { ',' } );
 								for( int j = 0; j < strArrayCsv.Length; j++ ){
 									if( j == (int)Common.PrgFileItem.Command ){
 										prgInfo.strCmd = strArrayCsv[j];

@@ -24,7 +24,6 @@ namespace SELNEFEN
             string strSize;
             string strSpeed;
             int nStroke;
-            int nSpeedIdx;
             string strSpeedStr;
             StreamReader sr;
 

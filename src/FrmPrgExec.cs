@@ -3072,10 +3072,9 @@ namespace SELNEFEN	//V2.0.0.0
                 }
 
                 // vOs
-                ArrayList copyPrgList = new ArrayList();
                 // A snapshot is taken so that a swap by the monitor thread during the loop cannot
                 // change the count or the items.
-                copyPrgList = (ArrayList)m_arrExecPrgList.Clone();
+                ArrayList copyPrgList = (ArrayList)m_arrExecPrgList.Clone();
                 // Rows past the running count are emptied, so a program that has stopped
                 // disappears from the display.
                 for (int i = 0; i < Common.D_MAX_PRG_EXEC; i++)

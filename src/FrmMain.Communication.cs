@@ -32,7 +32,7 @@ namespace SELNEFEN
             // Four default details are created up front so that the indexed access below always
             // finds an entry, even for axes that are never read.
             p_Param.arrDetail.Clear();
-            for (nLoop = 0; nLoop < 4; nLoop++)
+            for (nLoop = 0; nLoop < Common.D_MAX_AXIS_NUM; nLoop++)
             {
                 Detail = new Common.DetailParam();
                 p_Param.arrDetail.Add(Detail);
@@ -169,7 +169,7 @@ namespace SELNEFEN
                         }
                         else if (nLoop == 1)
                         {
-                            for (nLoop2 = 0; nLoop2 < 4; nLoop2++)
+                            for (nLoop2 = 0; nLoop2 < Common.D_MAX_AXIS_NUM; nLoop2++)
                             {
                                 Detail = (Common.DetailParam)p_Param.arrDetail[nLoop2];
                                 Detail.nHomeSeq = Convert.ToInt32(strTemp.Substring(4 + nLoop2 * 2, 2), 16);
@@ -354,7 +354,7 @@ namespace SELNEFEN
                     {
                         strTemp += nLoop.ToString();
 
-                        for (nLoop2 = 0; nLoop2 < 4; nLoop2++)
+                        for (nLoop2 = 0; nLoop2 < Common.D_MAX_AXIS_NUM; nLoop2++)
                         {
                             if (nLoop2 < p_nEnableAxisNum)
                             {
@@ -376,7 +376,7 @@ namespace SELNEFEN
                             }
                         }
 
-                        for (nLoop2 = 0; nLoop2 < 4; nLoop2++)
+                        for (nLoop2 = 0; nLoop2 < Common.D_MAX_AXIS_NUM; nLoop2++)
                         {
                             if (nLoop2 < p_nEnableAxisNum)
                             {
@@ -529,7 +529,7 @@ namespace SELNEFEN
                     for (nCnt = 0; !bSend && nCnt < Common.D_CMD_SEND_RPTCNT; nCnt++)
                     {
                         Common.g_Comm.BufferClear();
-                        bSend = Common.g_Comm.StartSend("0WD" + strTemp + "\r\n", 6, out strRet);
+                        bSend = Common.g_Comm.StartSend("0WD" + strTemp + "\r\n", Common.D_CMD_RCV_SIZE_6, out strRet);
                     }
 
                     if (!bSend)
@@ -565,7 +565,7 @@ namespace SELNEFEN
                         Common.g_Comm.BufferClear();
                         // The store command is sent only after every data frame has succeeded. Any
                         // earlier failure skips it, so partial data is never committed.
-                        bSend = Common.g_Comm.StartSend("0WE2\r\n", 6, out strRet);
+                        bSend = Common.g_Comm.StartSend("0WE2\r\n", Common.D_CMD_RCV_SIZE_6, out strRet);
                     }
 
                     if (!bSend)
@@ -678,7 +678,7 @@ namespace SELNEFEN
                     if (0 <= nLoop && nLoop < Common.D_POS_MAX)
                     {
                         p_PosInfo.strComment[nLoop] = "";
-                        for (nLoop2  = 0; nLoop2 < 4; nLoop2++)
+                        for (nLoop2  = 0; nLoop2 < Common.D_MAX_AXIS_NUM; nLoop2++)
                         {
                             arrPos = (Common.PositionData[])p_PosInfo.arrPosData[nLoop2];
                             dData = (Common.DeviceData)p_arrAxisData[nLoop2];
@@ -755,7 +755,7 @@ namespace SELNEFEN
                     MainProgress.Value = nLoop - p_nStartIdx;
 
                     strTemp = (nLoop + 1).ToString("X3") + "00000";
-                    for (nLoop2 = 0; nLoop2 < 4; nLoop2 ++)
+                    for (nLoop2 = 0; nLoop2 < Common.D_MAX_AXIS_NUM; nLoop2 ++)
                     {
                         arrPos = (Common.PositionData[])p_PosInfo.arrPosData[nLoop2];
                         // Each axis packs its direction and a 17+ bit pulse into 5 hex digits. The

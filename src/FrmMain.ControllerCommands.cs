@@ -232,7 +232,7 @@ namespace SELNEFEN
                 string strBuf = "";
                 string strSend = "0WE6\r\n";
                 Common.g_Comm.Timeout = Common.D_COMM_TIME_OUT + 15000;
-                if( !Common.g_Comm.StartSendAndDoEvent( strSend, 6, out strBuf ) ){
+                if( !Common.g_Comm.StartSendAndDoEvent( strSend, Common.D_CMD_RCV_SIZE_6, out strBuf ) ){
                     if( Common.g_Comm.ErrNo == (-3) ){
                         DispErrContents( strBuf );
                         this.lblStatus.Text = Common.GetResourceStr( 415 );
@@ -804,7 +804,7 @@ namespace SELNEFEN
             // 4. Axes at or above p_nAxisNum are always 0. With IoMode 1, Enable as 1 and two
             // axes, this gives "11100".
             string sBuf1 = ((int)p_IoMode).ToString();
-            for( int i = 0; i < 4; i++ ){
+            for( int i = 0; i < Common.D_MAX_AXIS_NUM; i++ ){
                 if( i < p_nAxisNum ){
                     switch( p_JogMode ){
                         case Common.JogMode.Disable:
@@ -872,7 +872,7 @@ namespace SELNEFEN
 
             string sBuf = "";
             // 有効軸のみ処理
-            for( int i = 0; i < 4; i++ ){
+            for( int i = 0; i < Common.D_MAX_AXIS_NUM; i++ ){
                 // Each of the four axes gets "2" only when p_bFlg is set and its bit in p_nAxis is
                 // set. p_nAxis = 0b0101 gives "2020", and p_bFlg = false gives "0000" for every
                 // axis.

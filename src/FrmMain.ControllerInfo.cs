@@ -899,7 +899,7 @@ namespace SELNEFEN
 									null, out nEnableAxis);
 
 					//４桁の２進数に変更し有効である軸を取得する
-					for (int i=0;i<4;++i)
+					for (int i=0;i< Common.D_MAX_AXIS_NUM;++i)
 					{
 						// Bits 0–3 each mark one enabled axis and the count is their popcount. For
 						// example, 0x0B = 1011b gives 3 axes. Bits above 3 are ignored.
@@ -991,7 +991,7 @@ namespace SELNEFEN
 				for (int i=0 ;(bIsError == true) && (i<Common.D_CMD_SEND_RPTCNT); ++i)
 				{
 					Common.g_Comm.BufferClear();
-					bIsError = !Common.g_Comm.StartSend(strCommand, 6, out strRecv);
+					bIsError = !Common.g_Comm.StartSend(strCommand, Common.D_CMD_RCV_SIZE_6, out strRecv);
 				}
 
 				if (bIsError == true)
@@ -1034,7 +1034,7 @@ namespace SELNEFEN
 			// The list is always rebuilt with four entries so that an index 0..3 is valid whatever
 			// the axis count is.
 			p_arrDevice.Clear();
-			for (int i=0; i < 4; ++i)
+			for (int i=0; i < Common.D_MAX_AXIS_NUM; ++i)
 			{
 				p_arrDevice.Add(new Common.DeviceData(i));
 			}

@@ -914,7 +914,7 @@ namespace SELNEFEN
                 string _command = "";
                 // One digit is written for each of the 4 axes: the direction value for the chosen
                 // axis and "0" for the others. An index outside 0–3 sends "0" for every axis.
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     if (i == p_nAxisIdx)
                     {
@@ -979,7 +979,7 @@ namespace SELNEFEN
                 // Each of the 4 axis blocks is the prefix, a one-character flag and a 5-digit hex
                 // pulse, 11 characters in total. For example, axis 1 at 1000 pulses gives "01403"
                 // "1" "003E8".
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     if (i == p_nAxisIdx)
                     {
@@ -1040,7 +1040,7 @@ namespace SELNEFEN
                 }
                 _command += 20.ToString("X3");
                 _command += 3.ToString("X2");
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     if (i == p_nAxisIdx)
                     {

@@ -386,7 +386,7 @@ namespace SELNEFEN
                                 // The buffer that receives the controller data gets four axis
                                 // arrays of D_POS_MAX entries, so every index ReadPosData may
                                 // touch already exists.
-                                for (int i = 0; i < 4; i++)
+                                for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                                 {
                                     Common.PositionData[] data = new Common.PositionData[Common.D_POS_MAX];
                                     for (int j = 0; j < Common.D_POS_MAX; j++)
@@ -1106,7 +1106,7 @@ namespace SELNEFEN
                             int nAxis = 0;
                             // Slots up to the fixed count of 4 are always visited; slots without a
                             // device are reset to an empty DeviceData for that index.
-                            for (int i = 0; i < 4; i++)
+                            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                             {
                                 if (i < arrDev.Count)
                                 {

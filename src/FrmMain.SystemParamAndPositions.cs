@@ -755,7 +755,7 @@ namespace SELNEFEN
 				bool boErrFlg = false;
 				// At most four axes are checked, whatever p_nEnableAxisNum says. g_AxisDataList
 				// must hold at least that many entries.
-				for( int j = 0; j < p_nEnableAxisNum && j < 4; j++ ){
+				for( int j = 0; j < p_nEnableAxisNum && j < Common.D_MAX_AXIS_NUM; j++ ){
 					Common.PositionData[] arrPosData =
 							( (Common.PositionData[])(p_PosInfo.arrPosData[j]) );
 					long nDevMaxPls =
@@ -798,7 +798,7 @@ namespace SELNEFEN
 			for( int i = p_nStartIdx; i < ( p_nStartIdx + p_nPosNum ); i++ ){
 				Common.PosErrorData p_PosError = new Common.PosErrorData();
 				bool boErrFlg = false;
-				for( int j = 0; j < p_nEnableAxisNum && j < 4; j++ ){
+				for( int j = 0; j < p_nEnableAxisNum && j < Common.D_MAX_AXIS_NUM; j++ ){
 					Common.PositionData[] arrPosDataSrc =
 							( (Common.PositionData[])(p_PosInfoSrc.arrPosData[j]) );
 					Common.PositionData[] arrPosDataDes =

@@ -292,7 +292,7 @@ namespace SELNEFEN
             int nCounter = 0;
             // Writes back four axes by index. This assumes g_AxisDataList still holds at least
             // four entries at close time.
-            for (nCounter = 0; nCounter < 4; nCounter++)
+            for (nCounter = 0; nCounter < Common.D_MAX_AXIS_NUM; nCounter++)
             {
                 Common.DeviceData device = (Common.DeviceData)Common.g_AxisDataList[nCounter];
                 device.WriteIni();
@@ -470,7 +470,7 @@ namespace SELNEFEN
                                             int nCounter = 0;
 
 											// 軸分ループ
-											for (nCounter = 0; nCounter < 4; nCounter++)
+											for (nCounter = 0; nCounter < Common.D_MAX_AXIS_NUM; nCounter++)
 											{
 												
 												if (nCounter < arrDev.Count)

@@ -29,7 +29,7 @@ namespace SELNEFEN
 			p_dValue = 0.0;	// 変換後の値
 
 			// Only axes 0 to 3 are converted. Any other index returns false.
-			if(0 <= p_nAxis && p_nAxis < 4)
+			if(0 <= p_nAxis && p_nAxis < Common.D_MAX_AXIS_NUM)
 			{
 				// ストロークキー入力値の数値化
 				if(double.TryParse(controls_stroke[0].Text, out dStroke) == false)

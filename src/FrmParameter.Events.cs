@@ -101,7 +101,7 @@ namespace SELNEFEN
             // Only axes below m_nAxisNum are touched. Fields for axes beyond the configured count
             // keep whatever Enabled state ChangeEnableAxis gave them, so turning the special mode
             // off never re-enables them.
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
             	// Controls.Find searches child containers recursively. An empty result means this
             	// form has no such field for that axis, which is why each result is length-checked
@@ -1101,7 +1101,7 @@ namespace SELNEFEN
 
             bool bEnable = true;
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
             	var pcobj1 = this.Controls.Find("txtOffset" + (i + 1).ToString(), true);
             	var pcobj2 = this.Controls.Find("txtPush" + (i + 1).ToString(), true);

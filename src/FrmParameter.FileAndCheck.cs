@@ -517,7 +517,7 @@ namespace SELNEFEN
 				// Exactly four columns are always written, whatever nAxis is. Axes at or beyond
 				// nAxis are written from a fresh DetailParam, so unused columns carry default
 				// values.
-				for (int ii = 0; ii < 4; ii++)
+				for (int ii = 0; ii < Common.D_MAX_AXIS_NUM; ii++)
 				{
 					Common.DetailParam Detail;
 
@@ -1092,7 +1092,7 @@ namespace SELNEFEN
 			
 			// Only the lead and pulse boxes at index p_nAxis are checked, which is axis p_nAxis +
 			// 1. Any value of 4 or more returns true without checking.
-			if (p_nAxis < 4)
+			if (p_nAxis < Common.D_MAX_AXIS_NUM)
 			{
 				// Both boxes must be non-empty. Only the length is checked, not the value.
 				if (arrTextLead[p_nAxis].Text.Length > 0 && arrTextPulse[p_nAxis].Text.Length > 0)
@@ -1127,7 +1127,7 @@ namespace SELNEFEN
 				Common.DeviceSpeed DevSpeed = new Common.DeviceSpeed();
 				Common.DeviceDetail DevDetail = new Common.DeviceDetail();
 
-				for (int ii = 0; ii < 4; ii++)
+				for (int ii = 0; ii < Common.D_MAX_AXIS_NUM; ii++)
 				{
 					// Controls are found by name with suffix 1-4 and searched recursively, so each
 					// axis needs combo boxes named to this pattern. [0] assumes a match exists.

@@ -43,7 +43,7 @@ namespace SELNEFEN
                                   p_rtPrint.Left,
                                   nTopOfs);
             // Print Axis Index
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 strPrint = "< AXIS " + (i + 1).ToString() + " >";
                 p_Graphics.DrawString(strPrint,
@@ -62,7 +62,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 // Only the first nAxis entries of arrDetail are read; the rest of the four columns
                 // print dashes, so arrDetail must hold at least nAxis items.
@@ -94,7 +94,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -122,7 +122,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -150,7 +150,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -178,7 +178,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -206,7 +206,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -246,7 +246,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -283,7 +283,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -311,7 +311,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -339,7 +339,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -367,7 +367,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -405,7 +405,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -434,7 +434,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -473,7 +473,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -508,7 +508,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -547,7 +547,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -574,7 +574,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -647,7 +647,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -674,7 +674,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {
@@ -701,7 +701,7 @@ namespace SELNEFEN
                                   System.Drawing.Brushes.Black,
                                   p_rtPrint.Left,
                                   nTopOfs);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 if (i < p_Parameter.nAxis)
                 {

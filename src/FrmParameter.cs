@@ -71,7 +71,7 @@ namespace SELNEFEN
             m_nAxisNum = Common.g_SystemInfo.nAxisNum;
 
             // コンボボックスリスト
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 // 送り方式
                 Control[] conDrive = this.Controls.Find("cmbAutoDrive" + (i + 1).ToString(), true);

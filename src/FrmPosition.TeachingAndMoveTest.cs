@@ -235,7 +235,7 @@ namespace SELNEFEN
 
             // Bit i is set for each visible servo checkbox that is unchecked. Hidden axes never
             // set a bit. For example, axes 1 and 3 unchecked give 1 + 4 = 5.
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 cServo = this.Controls.Find("chkServoOn" + (i + 1).ToString(), true);
                 if (((CheckBox)cServo[0]).Visible == true)

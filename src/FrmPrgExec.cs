@@ -1535,7 +1535,7 @@ namespace SELNEFEN	//V2.0.0.0
             {
                 return;
             }
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
             {
                 // The lookup depends on the designer names ending in 1 to 4. Index [0] assumes
                 // each name exists exactly once.
@@ -3004,7 +3004,7 @@ namespace SELNEFEN	//V2.0.0.0
                 flgdOutput2.SetData(10, 1, str);
 
                 // Currenṱ݈ʒu̕\
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < Common.D_MAX_AXIS_NUM; i++)
                 {
                     Control[] ctrl = Controls.Find("lblCurrentPos" + (i + 1), true);
                     Control[] ctrlExec = Controls.Find("lblExecCurrentPos" + (i + 1), true);

@@ -218,39 +218,36 @@ namespace SELNEFEN
                             else if (nLoop == 3 || nLoop == 6 || nLoop == 9 || nLoop == 12)
                             {
                                 // 各種設定2
-                                string str1;
-                                string str2;
+                                string strSize;
+                                string strSpeed;
                                 int iStroke;
 
-                                str1 = "";
-                                str2 = "";
-                                iStroke = 0;
                                 Detail.nAxisMaOrXa = Convert.ToInt64(strTemp.Substring(4, 2), 16);
                                 Detail.nAxisLead = Convert.ToInt64(strTemp.Substring(6, 2), 16);
                                 Detail.nAxisPulse = Convert.ToInt64(strTemp.Substring(8, 4), 16);
                                 Detail.nAxisStroke = Convert.ToInt64(strTemp.Substring(12, 6), 16);
                                 Detail.nAxisJogVel = Convert.ToInt64(strTemp.Substring(18, 2), 16);
-                                str1 = Convert.ToInt32(strTemp.Substring(20, 2), 16).ToString();
-                                str2 = ((char)Convert.ToInt32(strTemp.Substring(22, 2), 16)).ToString();
+                                strSize = Convert.ToInt32(strTemp.Substring(20, 2), 16).ToString();
+                                strSpeed = ((char)Convert.ToInt32(strTemp.Substring(22, 2), 16)).ToString();
                                 iStroke = Convert.ToInt32(strTemp.Substring(24, 4), 16);
                                 // Byte 22 holds a type character. When it is 'E' the size string
                                 // takes an E prefix, and otherwise it takes a space. The size,
                                 // speed and stroke indexes below all depend on that prefix.
-                                if (str2 == "E")
+                                if (strSpeed == "E")
                                 {
-                                    str1 = "E" + str1;
+                                    strSize = "E" + strSize;
                                 }
                                 else
                                 {
-                                    str1 = " " + str1;
+                                    strSize = " " + strSize;
                                 }
                                 string strType;
-                                Detail.nActuatorSize = SizeStrToSizeIdx(str1);
-                                Detail.nActuatorSpeed = ReverseSpeedValue(Detail.nActuatorSize, str2, out strType);
+                                Detail.nActuatorSize = SizeStrToSizeIdx(strSize);
+                                Detail.nActuatorSpeed = ReverseSpeedValue(Detail.nActuatorSize, strSpeed, out strType);
                                 Detail.nActuatorStroke = StrokeStrToStrokeIdx(Detail.nActuatorSize, Detail.nActuatorSpeed, iStroke);
                                 // The actuator name is the size string, then the type, then the
                                 // stroke padded to 3 digits, so stroke 50 is written as "050".
-                                Detail.strAxisActuator = str1 + strType + iStroke.ToString("000");
+                                Detail.strAxisActuator = strSize + strType + iStroke.ToString("000");
                             }
                             else if (nLoop == 4 || nLoop == 7 || nLoop == 10 || nLoop == 13)
                             {

@@ -2090,9 +2090,9 @@ namespace SELNEFEN	//V2.0.0.0
                 {
                     // vO^Cs̕\
                     int prgstepnum = (int)m_arrPrgStepNum[prgno];
-                    string CSVProgramTitle = (string)m_arrPrgTitle[prgno];
+                    string strPrgTitle = (string)m_arrPrgTitle[prgno];
                     flgdPrgTitle.SetData(i1, 1, prgstepnum.ToString());
-                    flgdPrgTitle.SetData(i1, 2, CSVProgramTitle);
+                    flgdPrgTitle.SetData(i1, 2, strPrgTitle);
                 }
             }
             // Always returns true in this code.

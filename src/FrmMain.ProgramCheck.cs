@@ -1226,10 +1226,7 @@ namespace SELNEFEN
             }
 
             //# 待避したウィンドウを有効化
-            for (int nIdx = 0; nIdx < forms.Length; nIdx++)
-            {
-                forms[nIdx].Enabled = true;
-            }
+            EnableMonitorForms(forms);
 
         }
 

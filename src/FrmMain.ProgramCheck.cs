@@ -214,7 +214,7 @@ namespace SELNEFEN
                 double dValue = 0;
 
                 double.TryParse(p_strValue, out dValue);
-                nRtn = (long)(dValue * 100);
+                nRtn = (long)Math.Round(dValue * 100);
                 if (4190208 < nRtn)
                 {
                     nRtn = 0;

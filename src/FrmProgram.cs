@@ -1128,7 +1128,10 @@ namespace SELNEFEN
         DataEdit = true;
         // The number is advanced so the next subroutine gets a new number. numSrNo stops at its
         // maximum of 999.
-        if (this.numSrNo.Value < this.numSrNo.Maximum) { this.numSrNo.Value++; }
+        if (this.numSrNo.Value < this.numSrNo.Maximum)
+        {
+          this.numSrNo.Value++;
+        }
       }
       else
       {
@@ -1695,7 +1698,10 @@ namespace SELNEFEN
               break;
             }
           }
-          if (i >= p_Info.arrCmdList.Count) { m_ProgramInfo.arrCmdList.AddRange(Info.arrCmdList); }
+          if (i >= p_Info.arrCmdList.Count)
+          {
+            m_ProgramInfo.arrCmdList.AddRange(Info.arrCmdList);
+          }
         }
         else
         {

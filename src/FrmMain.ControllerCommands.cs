@@ -1093,7 +1093,7 @@ namespace SELNEFEN
         public bool MoveToHomeProc(int p_nAxisNum)
         {
             // Starts homing and then waits for it to finish. It returns false if the start command
-            // fails or if a completion check fails.
+            // fails, if a completion check fails or if homing does not finish within 100 s.
             bool bRet = false;
             if (MoveToHome(p_nAxisNum))
             {
@@ -1101,13 +1101,18 @@ namespace SELNEFEN
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
                 bool bOrgComp = false;
-                // The loop polls every 50 ms until homing is complete and stops early only if a
-                // status read fails. The stopwatch is never checked, so there is no time limit,
-                // and the calling thread blocks until the controller reports completion.
+                // The loop polls every 50 ms until homing is complete. It stops early if a status
+                // read fails, or after 100 s as the move test's wait does.
                 do
                 {
                     if (!CheckOrgComp(p_nAxisNum, out bOrgComp))
                     {
+                        bRet = false;
+                        break;
+                    }
+                    if (!bOrgComp && sw.Elapsed.TotalMilliseconds > 100 * 1000)
+                    {
+                        Common.DispMessage(3079);
                         bRet = false;
                         break;
                     }

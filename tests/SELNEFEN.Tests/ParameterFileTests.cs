@@ -104,7 +104,7 @@ namespace SELNEFEN.Tests
 			string strWarn = Common.GetResourceStr(671) + "\r\n" + Common.GetResourceStr(672);
 			App.Begin(() => chk.Checked = true);
 			Assert.Equal(strWarn, App.Answer(DialogResult.No));
-			Assert.False(App.Ui(() => ((Control)App.Field(frm, "txtAutoPrg")).Enabled || chk.Checked));
+			App.Until(() => !((Control)App.Field(frm, "txtAutoPrg")).Enabled && !chk.Checked, "the box unticked after No");
 			App.Ui(() => chk.Checked = false);
 			App.Begin(() => chk.Checked = true);
 			Assert.Equal(strWarn, App.Answer(DialogResult.Yes));
